@@ -1,0 +1,22 @@
+using System.Windows.Controls;
+
+namespace Syvador.Silverlight.Core;
+
+public class PasswordBoxWrapper: ControlWrapper, IPasswordBox
+{
+    public PasswordBoxWrapper(PasswordBox textBox): base(textBox)
+    {
+        PasswordBox = textBox;
+    }
+
+    public PasswordBox PasswordBox { get; private set; }
+
+    /// <summary>
+    /// The password is read and written as a plain string on the wrapped PasswordBox.
+    /// </summary>
+    public string Password
+    {
+        get => PasswordBox.Password;
+        set => PasswordBox.Password = value;
+    }
+}

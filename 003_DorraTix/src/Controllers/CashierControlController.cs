@@ -1,0 +1,130 @@
+using Syvador.Silverlight.Core;
+using Syvador.Silverlight.Core.Model;
+using ServiceReference1;
+using DorraTix.Controllers;
+using DorraTix.UI;
+
+namespace DorraTix.Controllers;
+
+    public partial class CashierControlController
+    {
+        private readonly ICashierControl _cashierControl;
+
+        public static CashierControlController Instance;
+
+        public CashierControlController(ICashierControl cashierControl)
+        {
+            _cashierControl = cashierControl;
+            Instance = this;
+
+            Data.Instance.КлючИзменен += () =>
+            {
+                if (Data.Instance.Ключ == null)
+                    new LoginWindow().Show();
+                OnКлючИзменен();
+            };
+
+            // События
+            cashierControl.RefreshButton.Click += RefreshClick;
+            _cashierControl.StatisticsButton.Click += StatisticsClick;
+            _cashierControl.ПечатьНаклеекCheckbox.Click += ПечатьНаклеекClick;
+            _cashierControl.ОплатаБезналCheckbox.Click += ОплатаБезналClick;
+            _cashierControl.ТипУчётаCheckbox.Click += ТипУчётаClick;
+            _cashierControl.ТекстовыйФайлCheckbox.Click += ТекстовыйФайлClick;
+            _cashierControl.ПростойТекстовыйФайлCheckbox.Click += ПростойТекстовыйФайлClick;
+            _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.Click += ПростойТекстовыйФайлВОднуСтрокуClick;
+            _cashierControl.UnsoldPlacesReportButton.Click += (_, _) =>
+                Navigator.OpenUrl($"tp/reports/unsold-places-report.aspx?eventId={Data.Instance.ВыбранноеМероприятие.id}&login={Data.Instance.Ключ.Пользователь}&password={Data.Instance.Ключ.Пароль}&alt={OutputFormat.Xml}");
+            _cashierControl.XML.Click += XMLClick;
+            _cashierControl.SelectActionButton.Click += (IButtonBase button) =>
+            {
+                Data.Instance.ВыбранноеМероприятие = null;
+            };
+        }
+
+        private void ТипУчётаClick(object sender, System.Windows.RoutedEventArgs e) => Data.Instance.ТипУчёта = _cashierControl.ТипУчётаCheckbox.IsChecked.GetValueOrDefault() ? ТипУчёта.SeatsNumbered : ТипУчёта.SeatsNotNumbered;
+
+        private void ТекстовыйФайлClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            _cashierControl.XML.IsChecked = false;
+            _cashierControl.ПростойТекстовыйФайлCheckbox.IsChecked = false;
+            _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.IsChecked = false;
+            Data.Instance.ТипБилета = _cashierControl.ТекстовыйФайлCheckbox.IsChecked.GetValueOrDefault() ? TicketPrintType.TextFile : TicketPrintType.PdfDocument;
+        }
+
+        private void ПростойТекстовыйФайлClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            _cashierControl.XML.IsChecked = false;
+            _cashierControl.ТекстовыйФайлCheckbox.IsChecked = false;
+            _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.IsChecked = false;
+            Data.Instance.ТипБилета = _cashierControl.ПростойТекстовыйФайлCheckbox.IsChecked.GetValueOrDefault() ? TicketPrintType.PlainTextFile : TicketPrintType.PdfDocument;
+        }
+
+        private void ПростойТекстовыйФайлВОднуСтрокуClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            _cashierControl.XML.IsChecked = false;
+            _cashierControl.ТекстовыйФайлCheckbox.IsChecked = false;
+            _cashierControl.ПростойТекстовыйФайлCheckbox.IsChecked = false;
+            Data.Instance.ТипБилета = _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.IsChecked.GetValueOrDefault() ? TicketPrintType.PlainTextFileOneLine : TicketPrintType.PdfDocument;
+        }
+
+        private void XMLClick(object sender, System.Windows.RoutedEventArgs e)
+        {
+            _cashierControl.ПростойТекстовыйФайлCheckbox.IsChecked = false;
+            _cashierControl.ТекстовыйФайлCheckbox.IsChecked = false;
+            _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.IsChecked = false;
+            Data.Instance.ТипБилета = _cashierControl.XML.IsChecked.GetValueOrDefault() ? TicketPrintType.Xml : TicketPrintType.PdfDocument;
+        }
+
+        private static void StatisticsClick(IButtonBase button)
+        {
+            new SelectDatePeriodWindow
+            {
+                Ok = (begin, end) =>
+                {
+                    StatisticsService.GetStat(begin, end,
+                        данные => { new ScrollableTextWindow(данные).Show(); });
+                }
+            }.Show();
+        }
+
+        private void ПечатьНаклеекClick(object e, System.Windows.RoutedEventArgs args)
+        {
+            Data.Instance.ТипБилета = _cashierControl.ПечатьНаклеекCheckbox.IsChecked.GetValueOrDefault() ? TicketPrintType.EntryTicket : TicketPrintType.PdfDocument;
+        }
+
+        private void ОплатаБезналClick(object e, System.Windows.RoutedEventArgs args)
+        {
+            Data.Instance.ТипОплаты = _cashierControl.ОплатаБезналCheckbox.IsChecked.GetValueOrDefault() ? ТипОплатыЗаказа.Безнал : ТипОплатыЗаказа.Нал;
+        }
+
+        private void OnКлючИзменен()
+        {
+            if (Data.Instance.РольПользователя == РольПользователя.Casher)
+            {
+                _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.UnsoldPlacesReportButton.Visibility = System.Windows.Visibility.Visible;
+            }
+            else
+            {
+                _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.UnsoldPlacesReportButton.Visibility = System.Windows.Visibility.Collapsed;
+            }
+
+            if (Data.Instance.РольПользователя == РольПользователя.Главный)
+            {
+                _cashierControl.StatisticsButton.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.AllUnsoldTicketsButton.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.AllETicketsButton.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.CertificatesContainer.Visibility = System.Windows.Visibility.Collapsed;
+            }
+        }
+    }

@@ -1,0 +1,24 @@
+using Syvador.Silverlight.Core;
+using Syvador.Silverlight.Core.Model;
+using System;
+using System.Collections.Generic;
+using ServiceReference1;
+
+namespace DorraTix.Controllers
+{
+    /// <summary>
+    /// Editable plan. It accepts any sequence of seats and also draws section corners.
+    /// </summary>
+    public interface ISchemeEditControl
+    {
+        IImage Image { get; }
+
+        void RefreshPlaces(IEnumerable<Место> места);
+
+        void PreviewPlacesChanged();
+
+        event Action<Место> PlaceClick;
+
+        void RefreshCornerPlaces(List<SectionPoint> мероприятиеУглыСекций);
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using Syvador.Silverlight.Core.Model;
+using DorraTix.UI;
+
+namespace DorraTix.Controllers;
+
+public class Фильтр
+{
+    public Секция? Секция { get; set; }
+    public Ряд? Ряд { get; set; }
+    public decimal Цена { get; set; }
+}
+
+public partial class LimitsController
+{
+    readonly ILimitsControl _view;
+
+    public LimitsController(ILimitsControl view)
+    {
+        _view = view;
+        _view.EnableLimit += EnableLimit;
+        _view.DisableLimit += DisableLimit;
+        // Loads the list once at construction, after both handlers are attached.
+        UpdateLimits();
+    }
+
+    void EnableLimit(ИнформацияООграниченииБрони ограничение)
+    {
+        // A limit with no section or row passes null for that argument; the section is sent by the
+        // ID reached through the subsection.
+        var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(данные: this, цена: ограничение.Цена, секция: ограничение.Секция?.Подсекция.Секция.ID, ряд: ограничение.Ряд?.Номер, колво: количество) };
+        v.Show();
+    }
+
+    void UpdateLimits(IEnumerable<ИнформацияООграниченииБрони> разрешения) => _view.LimitsList = разрешения;
+}

@@ -1,0 +1,6 @@
+namespace DorraTix.UI
+{
+    public partial class LoginWindow
+    {
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Threading;
+using Syvador.Silverlight.Core;
+using Syvador.Silverlight.Core.Model;
+using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
+
+namespace DorraTix.UI
+{
+    public partial class PrintingDialog : ChildWindow
+    {
+        /// <summary>
+        /// Must be set before the window loads, because the download starts in the Loaded handler.
+        /// </summary>
+        public Uri UriToPrint;
+
+        public PrintingDialog()
+        {
+            InitializeComponent();
+        }
+
+        private void ProgressDownload()
+        {
+            labelProgress.Content = "Идёт скачивание файла. Не закрывайте приложение.";
+        }
+
+        private void ProgressPrinting()
+        {
+            labelProgress.Content = "Идёт печать файла. Не закрывайте приложение.";
+        }
+
+        private void PrintingWindowLoaded(object sender, RoutedEventArgs e)
+        {
+            ProgressDownload();
+
+            new Task(async () =>
+            {
+                using(var client = new HttpClient())
+                {
+                    // A failed download throws here, before the try block, so the finally below
+                    // never closes the dialog.
+                    var bytes = await client.GetByteArrayAsync(UriToPrint);
+                    Dispatcher.CurrentDispatcher.BeginInvoke(() =>
+                    {
+                        try
+                        {
+                            // A new Guid in each name keeps repeated prints from overwriting each
+                            // other in the Documents folder.
+                            var fileName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments)
+                                + @"\quaritix Билет " + Guid.NewGuid().ToString() + ".pdf";
+                            File.WriteAllBytes(fileName, bytes);
+                            // Marking as printed is requested before printing starts; all four
+                            // callbacks are empty, so its outcome is ignored.
+                            DI.Get<TicketService>().ПометитьРаспечатанным(
+                                Data.Instance.Ключ,
+                                Data.Instance.Билет,
+                                () =>
+                                {
+                                },
+                                error =>
+                                {
+                                },
+                                () =>
+                                {
+                                },
+                                () =>
+                                {
+                                });
+                            Dispatcher.BeginInvoke(ProgressPrinting);
+                            Process.Start(@"c:\Program Files\Adobe\Acrobat DC\Acrobat\Acrobat.exe",
+                                @"/n /s /t /h """ + fileName + @"""");
+
+                            // Gives the print process 10 seconds to open the file before deletion
+                            // is tried.
+                            Thread.Sleep(10000);
+
+                            // Retries deletion up to 40 times, 500 ms apart, about 20 seconds
+                            // after the first wait. If the file stays locked, it is left on disk.
+                            for (int i = 0; i < 40; i++)
+                            {
+                                try
+                                {
+                                    File.Delete(fileName);
+                                    break;
+                                }
+                                catch
+                                {
+                                    Thread.Sleep(TimeSpan.FromMilliseconds(500));
+                                }
+                            }
+
+                            // Force-ends the print process once the file is deleted or the retries
+                            // run out.
+                            Process.Start("taskkill.exe", " /f /im Acrobat.exe");
+                        }
+                        catch { }
+                        finally
+                        {
+                            // Reports success even if a step above threw, since the catch discards
+                            // every error.
+                            Dispatcher.BeginInvoke(() =>
+                            {
+                                DialogResult = true;
+                            });
+                        }
+                    });
+                }
+            }
+            ).Start();
+        }
+    }
+}
