@@ -1,4 +1,6 @@
 using System.Windows;
+using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 
 namespace DorraTix
 {
@@ -16,6 +18,14 @@ namespace DorraTix
             // Loads the merged styles and seat brushes from App.xaml, so pages can find those
             // resource keys.
             this.InitializeComponent();
+
+            // The services the code reaches through DI.Get.
+            DI.Set<IUiMessagesService>(new UiMessagesService());
+            DI.Set<IUiQuestionService>(new UiQuestionService());
+            DI.Set<ISettingsProvider>(new IsolatedStorageSettingsProvider());
+            DI.Set<IStringDictionary>(StringDictionary.Instance);
+            DI.Set(new TicketService());
+            Startup += (_, _) => RootVisual = new MainPage();
         }
     }
 }

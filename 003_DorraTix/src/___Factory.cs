@@ -2,15 +2,11 @@ using System.ComponentModel;
 using System.Diagnostics;
 using OpenSilver.Internal.Xaml;
 using OpenSilver.Internal.Xaml.Context;
+using OpenSilver.Internal;
 
 #pragma warning disable 414 //CS0414: the field is assigned but its value is never used
 #pragma warning disable 169 //CS0169: field is never used
-namespace DorraTix
-{
-    using OpenSilver.Internal;
 
-    [DebuggerNonUserCode]
-    [EditorBrowsable(EditorBrowsableState.Never)]
     public sealed partial class ǀǀDorraTixǀǀComponentǀǀUiǀǀDirectorcontrolǀǀXamlǀǀFactory : IXamlComponentFactory<global::DorraTix.UI.DirectorControl>, IXamlComponentFactory, IXamlComponentLoader<global::System.Windows.Controls.UserControl>, IXamlComponentLoader
     {
         #region Visual Tree Creation
@@ -316,6 +312,5 @@ namespace DorraTix
         }
         #endregion
     }
-}
 #pragma warning restore 414
 #pragma warning restore 169

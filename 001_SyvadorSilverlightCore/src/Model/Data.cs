@@ -152,6 +152,36 @@ namespace Syvador.Silverlight.Core.Model
             МероприятиеЗагружено?.Invoke();
         }
 
+        /// <summary>
+        /// Loads ВыбранноеМероприятие into Мероприятие. The last pair brackets the request; its end
+        /// runs once Мероприятие is set or the error is shown. A result whose selection changed
+        /// meanwhile is dropped, as the newer selection loads itself. This load has one step, so the
+        /// first two pairs are not called.
+        /// </summary>
+        public void ЗагрузитьМероприятиеАсинхронно(Action начало1, Action конец1, Action начало2, Action конец2, Action начало, Action конец)
+        {
+            var выбранное = ВыбранноеМероприятие;
+            if (выбранное == null)
+            {
+                Мероприятие = null;
+                return;
+            }
+
+            Services.DI.Get<Services.Ticket.TicketService>().ПолучитьМероприятие(Ключ, выбранное, false,
+                мероприятие =>
+                {
+                    if (ReferenceEquals(выбранное, ВыбранноеМероприятие))
+                        Мероприятие = мероприятие;
+                    конец?.Invoke();
+                },
+                ex => System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(() =>
+                {
+                    Services.DI.Get<Services.IUiMessagesService>().DetailedError(ex);
+                    конец?.Invoke();
+                }),
+                начало ?? (() => { }), () => { });
+        }
+
         public event Action ВыбранноеМероприятиеИзменено;
 
         public event Action СекцияИзменена;

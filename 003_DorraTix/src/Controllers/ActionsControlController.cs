@@ -3,6 +3,7 @@ using System.Windows;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 
 namespace DorraTix.Controllers
 {
@@ -70,6 +71,10 @@ namespace DorraTix.Controllers
                 }
             }
         }
+
+        private void ПолучитьМероприятия() =>
+            DI.Get<TicketService>().ПолучитьМероприятия(Data.Instance.Ключ, UpdateActions, DI.Get<IUiMessagesService>().DetailedError,
+                () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void UpdateActions(IEnumerable<МероприятиеКратко> мероприятия)
         {

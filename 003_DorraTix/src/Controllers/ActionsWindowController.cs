@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
+using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 
 namespace DorraTix.Controllers
 {
@@ -35,7 +37,7 @@ namespace DorraTix.Controllers
         private void SearchBoxTextChanged(ITextBox textBox)
         {
             // A fresh collection is built from a materialised copy of the filtered result.
-            _view.Actions = new BindableCollection<МероприятиеКратко>(Filter(textBox).ToList());
+            _view.Actions = new System.Collections.ObjectModel.ObservableCollection<МероприятиеКратко>(Filter(textBox).ToList());
         }
 
         private IEnumerable<МероприятиеКратко> Filter(ITextBox textBox)
@@ -50,6 +52,10 @@ namespace DorraTix.Controllers
         }
 
         private IEnumerable<МероприятиеКратко> _мероприятия;
+
+        private void ПолучитьМероприятия() =>
+            DI.Get<TicketService>().ПолучитьМероприятия(Data.Instance.Ключ, UpdateActions, DI.Get<IUiMessagesService>().DetailedError,
+                () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void UpdateActions(IEnumerable<МероприятиеКратко> мероприятия)
         {

@@ -1,5 +1,7 @@
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
+using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using ServiceReference1;
 using DorraTix.Controllers;
 using DorraTix.UI;
@@ -34,13 +36,19 @@ namespace DorraTix.Controllers;
             _cashierControl.ПростойТекстовыйФайлCheckbox.Click += ПростойТекстовыйФайлClick;
             _cashierControl.ПростойТекстовыйФайлВОднуСтрокуCheckbox.Click += ПростойТекстовыйФайлВОднуСтрокуClick;
             _cashierControl.UnsoldPlacesReportButton.Click += (_, _) =>
-                Navigator.OpenUrl($"tp/reports/unsold-places-report.aspx?eventId={Data.Instance.ВыбранноеМероприятие.id}&login={Data.Instance.Ключ.Пользователь}&password={Data.Instance.Ключ.Пароль}&alt={OutputFormat.Xml}");
+                DI.Get<TicketService>().ПолучитьОтчётНепроданныхМест(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id,
+                    отчёт => new ScrollableTextWindow(отчёт, "Непроданные места").Show(), DI.Get<IUiMessagesService>().DetailedError,
+                    () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
             _cashierControl.XML.Click += XMLClick;
             _cashierControl.SelectActionButton.Click += (IButtonBase button) =>
             {
                 Data.Instance.ВыбранноеМероприятие = null;
             };
         }
+
+        private static void RefreshClick(IButtonBase button) =>
+            Data.Instance.ЗагрузитьМероприятиеАсинхронно(null, null, null, null,
+                () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void ТипУчётаClick(object sender, System.Windows.RoutedEventArgs e) => Data.Instance.ТипУчёта = _cashierControl.ТипУчётаCheckbox.IsChecked.GetValueOrDefault() ? ТипУчёта.SeatsNumbered : ТипУчёта.SeatsNotNumbered;
 
@@ -82,8 +90,9 @@ namespace DorraTix.Controllers;
             {
                 Ok = (begin, end) =>
                 {
-                    StatisticsService.GetStat(begin, end,
-                        данные => { new ScrollableTextWindow(данные).Show(); });
+                    DI.Get<TicketService>().ПолучитьСтатистику(Data.Instance.Ключ, begin, end,
+                        данные => { new ScrollableTextWindow(данные).Show(); }, DI.Get<IUiMessagesService>().DetailedError,
+                        () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                 }
             }.Show();
         }
@@ -103,6 +112,8 @@ namespace DorraTix.Controllers;
             if (Data.Instance.РольПользователя == РольПользователя.Casher)
             {
                 _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.ОплатаБезналCheckbox.Visibility = System.Windows.Visibility.Visible;
+                _cashierControl.XML.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
@@ -112,6 +123,8 @@ namespace DorraTix.Controllers;
             else
             {
                 _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.ОплатаБезналCheckbox.Visibility = System.Windows.Visibility.Collapsed;
+                _cashierControl.XML.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;

@@ -1,9 +1,11 @@
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using ServiceReference1;
 using System.Collections.Generic;
 using System.Linq;
+using DorraTix.Services;
 using DorraTix.UI;
 
 namespace DorraTix.Controllers;
@@ -45,15 +47,9 @@ namespace DorraTix.Controllers;
             {
                 Ok = код =>
                 {
-                    CertificatesService.GetCertificatesData(new []{код}, info =>
-                        {
-                            var обзор = $"{info.code} - {info.СтатусСертификата} "
-                                      + (info.dateValid != null ? $"до {info.dateValid:d}" : "")
-                                      + (info.orderCost != null ? $" стоимость {info.orderCost}" : "")
-                                      + (info.FirstUsedOn != null ? $" покупка {info.FirstUsedOn:d}" : "")
-                                      + (string.IsNullOrEmpty(info.orderId) ? "" : $" {info.orderId}");
-                            DI.Get<IUiMessagesService>().InformationMessage(обзор);
-                        });
+                    DI.Get<TicketService>().GetCertificateOverview(Data.Instance.Ключ, код,
+                        обзор => DI.Get<IUiMessagesService>().InformationMessage(обзор),
+                        DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                 }
             }.Show();
         }
@@ -66,46 +62,42 @@ namespace DorraTix.Controllers;
 	    void УдалитьСертификат(ИнформацияОСертификате сертификат)
 	    {
 		    DI.Get<IUiQuestionService>().Question("Удалить сертификат?", () =>
-			    CertificatesService.DeleteCertificate(сертификат.serverInfo.code, результат =>
+			    DI.Get<TicketService>().CancelCertificate(Data.Instance.Ключ, сертификат.serverInfo.id, результат =>
 			    {
 				    сертификат.serverInfo.isDeleted = true;
 				    сертификат.serverInfo.deletedOn = результат;
 				    сертификат.notifyUpdateServerInfo();
-			    }));
+			    }, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false));
 	    }
 	    void ОплатитьСертификат(ИнформацияОСертификате сертификат, bool оплатить)
 	    {
 		    DI.Get<IUiQuestionService>().Question(
 			    оплатить ? "Оплатить сертификат?" : "Отменить оплату сертификата?",
-				() => CertificatesService.PayCertificate(сертификат.serverInfo.code, оплатить, результат =>
+				() => DI.Get<TicketService>().PayCertificate(Data.Instance.Ключ, сертификат.serverInfo.id, оплатить, результат =>
 				{
 					сертификат.serverInfo = результат;
 					сертификат.notifyUpdateServerInfo();
-				}));
+				}, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false));
 	    }
 	    void ПродлитьСертификат(ИнформацияОСертификате сертификат, System.DateTime дата)
 	    {
 		    DI.Get<IUiQuestionService>().Question("Сменить срок действия сертификата?",
-			    () => CertificatesService.SetCertificateDateValid(
-                    new[]{new CertificateDateValid(){ code = сертификат.serverInfo.code, dateValidSpecified = true, dateValid = дата}},
+			    () => DI.Get<TicketService>().ExtendCertificateValidity(Data.Instance.Ключ, сертификат.serverInfo.id, дата,
 				    () =>
 				    {
 					    сертификат.serverInfo.dateValid = дата;
 					    сертификат.notifyUpdateServerInfo();
-				    }));
+				    }, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false));
 	    }
 
 	    void ОтправитьСертификат(ИнформацияОСертификате сертификат)
 	    {
             new EMailWindow
             {
-                Ok = eMail => CertificatesService.SendCertificatePlainText(
-                    сертификат.serverInfo.code,
+                Ok = eMail => DI.Get<TicketService>().SendCertificate(
+                    Data.Instance.Ключ,
+                    сертификат.serverInfo.id,
                     eMail,
-                    "Сертификат на красивую декорацию",
-                    null,
-                    null,
-                    null,
                     результат =>
                     {
                         DI.Get<IUiMessagesService>().Information(результат ? "Сертификат отправлен по электронной почте" : "Ошибка отправки сертификата по электронной почте.");
@@ -115,9 +107,27 @@ namespace DorraTix.Controllers;
                             сертификат.serverInfo.actions = сертификат.serverInfo.actions.Add(new CertificateAction { date = System.DateTime.Now, email = eMail, type = 1 });
                             сертификат.notifyUpdateServerInfo();
                         }
-                    })
+                    }, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false)
             }.Show();
 	    }
+
+	    void РаспечататьСертификат(ИнформацияОСертификате сертификат) =>
+		    DI.Get<TicketService>().PrintCertificate(Data.Instance.Ключ, сертификат.serverInfo.id, uri => PrintService.PrintPDF(new System.Uri(uri)),
+			    DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+	    void ShowAllCertificates(bool paid) =>
+		    DI.Get<TicketService>().GetAllCertificates(Data.Instance.Ключ, paid, сертификаты =>
+		    {
+			    _сертификаты = сертификаты;
+			    _uiControl = Show(paid);
+			    _uiControl.Delete += УдалитьСертификат;
+			    _uiControl.Pay += ОплатитьСертификат;
+			    _uiControl.ChangeValidity += ПродлитьСертификат;
+			    _uiControl.Send += ОтправитьСертификат;
+			    _uiControl.Print += РаспечататьСертификат;
+			    _uiControl.SearchBox.TextChanged += SearchBoxTextChanged;
+			    SearchBoxTextChanged(_uiControl.SearchBox);
+		    }, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 	    IEnumerable<ИнформацияОСертификате> Filter(ITextBox textBox) => !string.IsNullOrEmpty(textBox.Text) ? _сертификаты.Where(t => t.serverInfo.code.ToLower().Contains(textBox.Text.ToLower())) : _сертификаты;
 	    private static ICertificatesControl Show(bool paid)

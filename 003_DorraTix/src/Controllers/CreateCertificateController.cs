@@ -1,7 +1,9 @@
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Model;
+using Syvador.Silverlight.Core.Services.Ticket;
 using System.Linq;
+using DorraTix.Services;
 using DorraTix.UI;
 
 namespace DorraTix.Controllers;
@@ -18,6 +20,18 @@ namespace DorraTix.Controllers;
 	    #endregion
 
 		#region Вспомогательные методы
+
+        private void CreateCertificate(IButtonBase button) =>
+            DI.Get<TicketService>().ПолучитьСтоимостиСертификатов(Data.Instance.Ключ, СтоимостиСертификатов,
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+        /// <summary>
+        /// The ordered certificate's document is printed like a ticket.
+        /// </summary>
+        private static void Create(CertificateValueEntry стоимость) =>
+            DI.Get<TicketService>().ЗаказатьСертификат(Data.Instance.Ключ, стоимость.id, стоимость.customValue,
+                uri => PrintService.PrintPDF(new System.Uri(uri)),
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private static ICreateCertificateControl Show()
 		{

@@ -4,13 +4,8 @@ using System.Linq;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
-using Syvador.Silverlight.Core.Services.HttpService;
 using Syvador.Silverlight.Core.Services.Ticket;
-using Syvador.Silverlight.Core.Services.WebManagerService;
-using Syvador.Silverlight.Core.UI;
-using Syvador.Silverlight.Core.UI.WebPayment;
 using ServiceReference1;
-using DorraTix.Extensions;
 using DorraTix.Services;
 using DorraTix.UI;
 
@@ -23,6 +18,18 @@ namespace DorraTix.Controllers
 			cashierControl.ETicketsButton.Click += ETicketsClick;
 			cashierControl.AllETicketsButton.Click += AllETicketsClick;
 		}
+
+		private void ETicketsClick(IButtonBase button) =>
+			DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, true, ShowETickets,
+				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+		private void AllETicketsClick(IButtonBase button) =>
+			DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, true, ShowAllETickets,
+				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+		private static void PrintOrder(ИнформацияОБилете билет) =>
+			DI.Get<TicketService>().ReprintOrder(Data.Instance.Ключ, билет.orderCode, Data.Instance.ТипБилета, url => PrintService.PrintPDF(new Uri(url)),
+				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 		private IETicketsControl _eTicketsControl;
 		private IEnumerable<ИнформацияОБилете> _оплаченныеБилеты;
@@ -88,9 +95,7 @@ namespace DorraTix.Controllers
 
 			DI.Get<IUiQuestionService>().Question($"Вы точно хотите отменить оплату билета \"{билет.Name}\"?", () =>
 			{
-				DI.Get<IHttpClient>().Get(new Uri($"Tickets/CancelPayment?ticketId={билет.TicketId}", UriKind.Relative),
-					() => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false,
-					DI.Get<IUiMessagesService>().DetailedError,
+				DI.Get<TicketService>().ОтменитьОплату(Data.Instance.Ключ, билет,
 					() =>
 					{
 						// The row is removed only after the server call succeeds, and the list is
@@ -98,7 +103,9 @@ namespace DorraTix.Controllers
 						var ticketsPaied = _eTicketsControl.Tickets;
 						ticketsPaied.Remove(билет);
 						_eTicketsControl.Tickets = ticketsPaied;
-					});
+					},
+					DI.Get<IUiMessagesService>().DetailedError,
+					() => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 			});
 		}
 
@@ -106,7 +113,8 @@ namespace DorraTix.Controllers
 		{
 			new PersonalDataEntryWindow(билет)
 			{
-			    Ok = _ => DI.Get<INavigationService>().RefreshPage()
+			    Ok = данные => DI.Get<TicketService>().ОбновитьДанныеПокупателя(Data.Instance.Ключ, билет, данные, () => { },
+			        DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false)
 			}.Show();
 		}
 
@@ -114,7 +122,7 @@ namespace DorraTix.Controllers
 		{
 			new CommentEntryWindow
 			{
-				Ok = comment =>
+				Ok = comment => DI.Get<TicketService>().УстановитьКомментарий(Data.Instance.Ключ, билет, comment, () =>
 				{
 					// Every listed ticket with the same PlaceId gets the comment, not only the
 					// clicked one.
@@ -134,7 +142,7 @@ namespace DorraTix.Controllers
 
 						ticket.Name = string.Join(Environment.NewLine, name);
 					}
-				}
+				}, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false)
 			}.Show();
 		}
 
@@ -144,12 +152,11 @@ namespace DorraTix.Controllers
 			{
 				Ok = eMail =>
 				{
-					var ticketSender = DI.Get<TicketSenderService>();
-					ticketSender.Отправить("от кассира", билет, eMail, null,
-						() => Data.Instance.IsLoading = true,
-						() => Data.Instance.IsLoading = false,
+					DI.Get<TicketService>().Отправить(Data.Instance.Ключ, билет, eMail,
+						() => DI.Get<IUiMessagesService>().Information("Билет отправлен клиенту по электронной почте"),
 						DI.Get<IUiMessagesService>().DetailedError,
-						() => DI.Get<IUiMessagesService>().Information("Билет отправлен клиенту по электронной почте"));
+						() => Data.Instance.IsLoading = true,
+						() => Data.Instance.IsLoading = false);
 				}
 			}.Show();
 		}

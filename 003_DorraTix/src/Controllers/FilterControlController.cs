@@ -8,11 +8,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using Syvador.Silverlight.Core;
-using Syvador.Silverlight.Core.Misc;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using OpenSilver.Controls;
-using DorraTix.Misc;
 using DorraTix.Services;
 
 namespace DorraTix.Controllers
@@ -695,6 +694,14 @@ namespace DorraTix.Controllers
                     ОтфильтроватьСекцииПоЦене(фильтр.Цена);
             }
         }
+
+        /// <summary>
+        /// Reloads only the places of the section whose Id ApplyFilter stored on the selected event.
+        /// </summary>
+        private static void ЗапроситьМестаВТекущейСекции() =>
+            DI.Get<TicketService>().ПолучитьМероприятие(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие, false,
+                мероприятие => Data.Instance.МестаМероприятия = мероприятие.Места, DI.Get<IUiMessagesService>().DetailedError,
+                () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void ОтфильтроватьСекцииПоЦене(decimal цена)
         {

@@ -28,7 +28,7 @@ public partial class LimitsController
     {
         // A limit with no section or row passes null for that argument; the section is sent by the
         // ID reached through the subsection.
-        var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(данные: this, цена: ограничение.Цена, секция: ограничение.Секция?.Подсекция.Секция.ID, ряд: ограничение.Ряд?.Номер, колво: количество) };
+        var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(данные: this, касса: ограничение.posID, колво: количество) };
         v.Show();
     }
 

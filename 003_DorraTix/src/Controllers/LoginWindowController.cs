@@ -5,6 +5,7 @@ using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Services.Authentication;
+using Syvador.Silverlight.Core.Services.Ticket;
 using DorraTix.UI;
 using ServiceReference1;
 using LoginFlag = ServiceReference1.LoginFlag;
@@ -36,6 +37,10 @@ public partial class LoginWindowController
         if (key == Key.Enter)
             OkClick(null);
     }
+
+    void OkClick(IButtonBase _) =>
+        DI.Get<TicketService>().Войти(_view.UserNameBox.Text, _view.PasswordBox.Password, Authenticated,
+            DI.Get<IUiMessagesService>().DetailedError, StartProgress, StopProgress);
 
     void Authenticated(string ключ, РольПользователя роль, List<ServiceReference1.LoginFlag> флаги)
     {

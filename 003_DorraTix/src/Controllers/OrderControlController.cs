@@ -4,6 +4,7 @@ using System.Windows;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using ServiceReference1;
 using DorraTix.UI;
 using Html = System.Windows.Browser.HtmlPage;
@@ -41,6 +42,29 @@ public partial class OrderControlController
             new ОкноВводаРеквизитовБезнал().Show();
         else
             DI.Get<IUiQuestionService>().Prompt("Введите комментарий к заказу, если он есть", OrderTicket);
+    }
+
+    static void InviteClick(IButtonBase button) =>
+        DI.Get<TicketService>().Пригласить(Data.Instance.Ключ, Data.Instance.Заказ, Data.Instance.Мероприятие, Data.Instance.ТипБилета,
+            ЗаказПринят, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+    static void OrderTicket(string комментарий) => OrderTicket(комментарий, null);
+
+    /// <summary>
+    /// The comment travels as the order's callID. An event without booking from the app is sold at once.
+    /// </summary>
+    internal static void OrderTicket(string комментарий, АтрибутыБезнал атрибутыБезнал) =>
+        DI.Get<TicketService>().Заказать(Data.Instance.Ключ, Data.Instance.Заказ, Data.Instance.Мероприятие, Data.Instance.ТипБилета,
+            Data.Instance.ТипОплаты, атрибутыБезнал, Data.Instance.ТипУчёта, Data.Instance.Мероприятие.NoBookingFromApp, комментарий,
+            ЗаказПринят, DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+    static void ЗаказПринят(IEnumerable<TicketEntry> билеты)
+    {
+        Data.Instance.ПринятыйЗаказ = new ПринятыйЗаказ(билеты);
+        Data.Instance.Заказ.Очистить();
+        new TicketsWindow { DataContext = Data.Instance }.Show();
+        Data.Instance.ЗагрузитьМероприятиеАсинхронно(null, null, null, null,
+            () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
     }
 
     void МестаCollectionChanged(object? sender, NotifyCollectionChangedEventArgs? e)

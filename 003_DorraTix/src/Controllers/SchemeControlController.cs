@@ -22,6 +22,11 @@ namespace DorraTix.Controllers
 
             Data.Instance.ВыбранноеМероприятиеИзменено += DataМероприятиеИзменено;
             Data.Instance.МестаМероприятияИзменены += DataМестаМероприятияИзменены;
+            Data.Instance.МероприятиеЗагружено += () =>
+            {
+                if (Data.Instance.Мероприятие != null)
+                    ЗагрузитьМероприятие(Data.Instance.Мероприятие);
+            };
         }
 
         /// <summary>

@@ -16,6 +16,8 @@ namespace DorraTix.Controllers
         private static void БилетClick(Билет билет)
         {
             Data.Instance.IsLoading = true;
+            билет.БылОткрыт = true;
+            DorraTix.Services.PrintService.PrintPDF(билет.Uri);
             Data.Instance.IsLoading = false;
         }
     }

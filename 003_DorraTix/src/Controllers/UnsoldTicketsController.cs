@@ -22,6 +22,14 @@ namespace DorraTix.Controllers
             cashierControl.AllUnsoldTicketsButton!.Click += AllUnsoldTicketsClick;
         }
 
+        private void UnsoldTicketsClick(IButtonBase button) =>
+            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, false, jj,
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+        private void AllUnsoldTicketsClick(IButtonBase button) =>
+            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, false, jk,
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
         private static IUnsoldTicketsControl ShowUnsoldTickets()
         {
             var res = new UnsoldTicketsWindow();
@@ -37,7 +45,9 @@ namespace DorraTix.Controllers
             {
                 Ok = (to) =>
                      {
-                         DI.Get<IUiMessagesService>().Information("Билет отправлен клиенту по электронной почте");
+                         DI.Get<TicketService>().Отправить(Data.Instance.Ключ, билет, to,
+                             () => DI.Get<IUiMessagesService>().Information("Билет отправлен клиенту по электронной почте"),
+                             DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                      }
             };
             window.Show();
@@ -81,6 +91,8 @@ namespace DorraTix.Controllers
             {
                 Ok = (personalData) =>
                 {
+                    DI.Get<TicketService>().ОбновитьДанныеПокупателя(Data.Instance.Ключ, билет, personalData, () => { },
+                        DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                 }
             }.Show();
         }
@@ -90,6 +102,27 @@ namespace DorraTix.Controllers
             // The ticket is paid only after the cashier confirms.
             DI.Get<IUiQuestionService>().Question("Вы точно хотите оплатить билет \"" + билет.Name + "\"?", () => PayTicket(билет, null));
         }
+
+        void PayTicket(ИнформацияОБилете билет, PersonalDataEntry данные) =>
+            DI.Get<TicketService>().Оплатить(Data.Instance.Ключ, билет, данные,
+                () =>
+                {
+                    var tickets = _unsoldTicketsControl!.Tickets;
+                    tickets.Remove(билет);
+                    _unsoldTicketsControl.Tickets = tickets;
+                },
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+        static void UnbookSeat(ИнформацияОБилете билет, Action onSuccess) =>
+            DI.Get<TicketService>().Отменить(Data.Instance.Ключ, билет, onSuccess,
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+
+        /// <summary>
+        /// The order's invoice, as the cashless requisites window promises.
+        /// </summary>
+        static void UnsoldTicketsPrintOrder(ИнформацияОБилете билет) =>
+            DI.Get<TicketService>().getInvoice(Data.Instance.Ключ, билет.orderCode, PrintService.PrintPDF,
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         void UnsoldTicketsUnbook(ИнформацияОБилете билет)
         {
@@ -144,7 +177,7 @@ namespace DorraTix.Controllers
                 {
                     // The code is applied to the ticket's whole order through orderCode, not to
                     // one seat.
-                    DI.Get<AppController>().ApplyCertificate(ClientDataContext.Data.Ключ, code, билет.orderCode, certificateInfo => OnApplyCertificate(билет, code, certificateInfo), (ex) => { DI.Get<IUiMessagesService>().DetailedError(ex); });
+                    DI.Get<TicketService>().ПрименитьСертификат(Data.Instance.Ключ, билет.orderCode, code, certificateInfo => OnApplyCertificate(билет, code, certificateInfo), (ex) => { DI.Get<IUiMessagesService>().DetailedError(ex); }, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                 }
             }.Show();
         }
@@ -172,7 +205,7 @@ namespace DorraTix.Controllers
                 Ok = (comment) =>
                 {
                     // Comments are keyed by seat, and PlaceId is sent as a string.
-                    DI.Get<AppController>().Commentary(ClientDataContext.Data.Ключ, comment, билет.PlaceId.ToString(), () => OnCommentary(билет, comment), (ex) => { DI.Get<IUiMessagesService>().DetailedError(ex); });
+                    DI.Get<TicketService>().УстановитьКомментарий(Data.Instance.Ключ, билет, comment, () => OnCommentary(билет, comment), (ex) => { DI.Get<IUiMessagesService>().DetailedError(ex); }, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                 }
             }.Show();
         }
@@ -207,7 +240,7 @@ namespace DorraTix.Controllers
             DI.Get<IUiQuestionService>().Question("Отменить сертификат к заказу?",
                                                   () =>
                                                   {
-                                                      DI.Get<AppController>().CancelCertificate(ClientDataContext.Data.Ключ, билет.orderCode, () => OnCancelCertificate(билет), (ex) => { ClientDataContext.ShowUiError(ex); });
+                                                      DI.Get<TicketService>().ОтменитьСертификат(Data.Instance.Ключ, билет.orderCode, () => OnCancelCertificate(билет), (ex) => { DI.Get<IUiMessagesService>().DetailedError(ex); }, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
                                                   }
             );
         }

@@ -1,7 +1,5 @@
-using CMS4Silverlight=Syvador.Silverlight.Core.Controls.CMS4Silverlight;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
-using Syvador.Silverlight.Core.PersistentServices;
 using System;
 using System.Collections.Generic;
 using System.Windows;

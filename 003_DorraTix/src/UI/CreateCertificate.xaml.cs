@@ -5,8 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Syvador.Silverlight.Core.Controls;
-using Syvador.Silverlight.Core.Controls.CMS4Silverlight;
 
 namespace DorraTix.UI
 {

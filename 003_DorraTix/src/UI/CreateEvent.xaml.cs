@@ -1,8 +1,6 @@
-using Core;
 using OpenSilver.Internal.Xaml.Context;
 using System.Windows;
 using System.Windows.Controls;
-using DorraTix.Code;
 
 namespace DorraTix.UI
 {

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 
-using Syvador.Net;
 
 
 namespace DorraTix.UI;
@@ -12,11 +11,6 @@ public partial class DirectorControl
     private TextBox actionsSum;
     private TextBox orderedCount;
     private TextBox orderedSum;
-
-    public DirectorControl()
-    {
-        this.InitializeComponent();
-    }
 
     private UIElement[] CreateTotals()
     {

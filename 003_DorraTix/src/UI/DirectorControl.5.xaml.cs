@@ -1,7 +1,6 @@
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.FluentDateTime;
 using Syvador.Silverlight.Core.Model;
-using Syvador.Silverlight.Core.Model.Data;
 using Syvador.Silverlight.Core.Services;
 using OpenSilver.Controls;
 using System;
@@ -12,6 +11,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using DorraTix.Controllers;
+using IFrameworkElement = Syvador.Silverlight.Core.IFrameworkElement;
 
 namespace DorraTix.UI
 {

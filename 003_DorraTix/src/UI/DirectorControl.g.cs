@@ -1,10 +1,7 @@
 #pragma warning disable 1591
 
-namespace DorraTix.UI {
     
     
-    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
     public sealed partial class ǀǀDorraTixǀǀComponentǀǀUiǀǀDirectorcontrolǀǀXamlǀǀFactory : OpenSilver.Internal.Xaml.IXamlComponentFactory<DorraTix.UI.DirectorControl> , OpenSilver.Internal.Xaml.IXamlComponentLoader<global::System.Windows.Controls.UserControl>
     {
 
@@ -490,5 +487,4 @@ namespace DorraTix.UI {
 
 #pragma warning restore 0162
     }
-}
 #pragma warning restore 1591

@@ -83,6 +83,9 @@ namespace DorraTix.UI
             };
             LayoutRoot.Children.Add(textBoxName);
 
+            CancelButton.Click += CancelButtonClick;
+            OKButton.Click += OkButtonClick;
+            Loaded += ChildWindow_Loaded;
             Content = LayoutRoot;
         }
     }

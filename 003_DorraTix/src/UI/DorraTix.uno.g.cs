@@ -1,7 +1,5 @@
 #pragma warning disable 1591
 
-namespace DorraTix.UI
-{
     
     
     /// <summary>
@@ -208,4 +206,3 @@ namespace DorraTix.UI
             return current_781e8c91052b4accbd8de0b6f9dd12a4;
         }
     }
-}

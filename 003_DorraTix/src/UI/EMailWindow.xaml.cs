@@ -1,9 +1,7 @@
-using Syvador.Transport.Interfaces.Adapters;
 using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using DorraTix.Data;
 using Button = System.Windows.Controls.Button;
 
 namespace DorraTix.UI;
@@ -11,7 +9,7 @@ namespace DorraTix.UI;
 /// <summary>
 /// Окно для ввода e-mail получателя отчета
 /// </summary>
-public partial class EMailWindow : ChildWindow, ISettable<string?>
+public partial class EMailWindow : ChildWindow
 {
     public EMailWindow()
     {
@@ -21,6 +19,8 @@ public partial class EMailWindow : ChildWindow, ISettable<string?>
     public string? Value { get; set; }
 
     public event Action<string>? OnEMailSending;
+
+    public Action<string> Ok { set => OnEMailSending += value; }
 
     private void OkButton_OnClick(object sender, RoutedEventArgs e)
     {

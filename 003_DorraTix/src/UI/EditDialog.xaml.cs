@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Syvador.Silverlight.Core;
 using DorraTix.Controllers;
+using OrderItem = Syvador.Silverlight.Core.Model.OrderItem;
 
 namespace DorraTix.UI
 {

@@ -25,9 +25,7 @@ namespace DorraTix.UI
 
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
-            // Every rejection below returns with this false result.
-            DialogResult = false;
-            
+            // Every rejection below returns and leaves the dialog open.
             try
             {
                 // Empty or non-numeric text, or a value outside the Int32 range, throws here and

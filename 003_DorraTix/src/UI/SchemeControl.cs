@@ -33,7 +33,7 @@ public partial class SchemeControl : ISchemeControl
         }
     }
 
-private static readonly System.Windows.Media.ImageSource OpenSectionImage = new System.Windows.Media.Imaging.BitmapImage(new System.Uri("/Cashier;component/UI/Images/zoom.png", System.UriKind.RelativeOrAbsolute));
+private static readonly System.Windows.Media.ImageSource OpenSectionImage = new System.Windows.Media.Imaging.BitmapImage(new System.Uri("/DorraTix;component/UI/Images/zoom.png", System.UriKind.RelativeOrAbsolute));
 
     public void RefreshPlaces(List<Место> места)
     {

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using DorraTix.Services;
 using ServiceReference1;
 
@@ -18,17 +19,10 @@ namespace DorraTix.UI
 
 		private void SearchClick(object sender, RoutedEventArgs e)
 		{
-			// A new client and handler are made for each search, so a handler only receives its
-			// own click's result.
-			Service1Client service = new Service1Client();
-			service.TicketInfoCompleted += (object s, TicketInfoCompletedEventArgs evt) =>
-			{
-				ShowTicketInfo(evt.Result);
-				Data.Instance.IsLoading = false;
-			};
-
-			Data.Instance.IsLoading = true;
-			service.TicketInfoAsync(Data.Instance.Ключ, textBoxInvoiceNumber.Text);
+			// A number that does not parse is sent as 0, which no ticket has.
+			long.TryParse(textBoxInvoiceNumber.Text, out var номер);
+			DI.Get<TicketService>().ИнформацияОБилете(Data.Instance.Ключ, номер, ShowTicketInfo,
+				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 		}
 
 		private void ShowTicketInfo(TicketInfoResult res)

@@ -3,7 +3,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using Syvador.Silverlight.Core.Services;
-using Syvador.Silverlight.Core.Services.TicketLocation;
 using DorraTix.Controllers;
 
 namespace DorraTix.UI

@@ -6,11 +6,54 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using DorraTix.Controllers;
+using OpenSilver.Internal.Xaml;
 
 namespace DorraTix.UI;
 
-public partial class UnsoldTicketsWindow : ChildWindow, IUnsoldTicketsControl
+public partial class UnsoldTicketsWindow : ChildWindow, IUnsoldTicketsControl, IComponentConnector
 {
+    private bool _contentLoaded;
+    internal TextBlock ticketCountBlock;
+    internal TextBox searchBox;
+    internal CheckBox checkBoxAutosaleFilter;
+    internal ItemsControl itemsControl;
+
+    /// <summary>
+    /// The window has no XAML, only the XAML compiler's factory: it builds the tree, the named
+    /// elements are read back by name, and each connection id reaches Connect.
+    /// </summary>
+    public void InitializeComponent()
+    {
+        if (_contentLoaded)
+            return;
+        _contentLoaded = true;
+        ((IXamlComponentLoader<ChildWindow>)new ǀǀDorraTixǀǀComponentǀǀUiǀǀUnsoldticketswindowǀǀXamlǀǀFactory()).LoadComponent(this);
+        ticketCountBlock = (TextBlock)FindName("ticketCountBlock");
+        searchBox = (TextBox)FindName("searchBox");
+        checkBoxAutosaleFilter = (CheckBox)FindName("checkBoxAutosaleFilter");
+        itemsControl = (ItemsControl)FindName("itemsControl");
+    }
+
+    void IComponentConnector.Connect(int connectionId, object target)
+    {
+        var button = target as System.Windows.Controls.Primitives.ButtonBase;
+        switch (connectionId)
+        {
+            case 0: button.Click += CheckBoxAutosaleFilter_OnClick; break;
+            case 1: button.Click += PrintTicketClick; break;
+            case 2: button.Click += TicketClick; break;
+            case 3: button.Click += UnbookTicketClick; break;
+            case 4: button.Click += SendTicket_Click; break;
+            case 5: button.Click += ChangeSupplData_Click; break;
+            case 6: button.Click += CopyBarcodeClick; break;
+            case 7: button.Click += ApplyCertificate_Click; break;
+            case 8: button.Click += RemoveCertificate_Click; break;
+            case 9: button.Click += PrintOrderClick; break;
+            case 10: button.Click += Comment_Click; break;
+            case 11: button.Click += CloseClick; break;
+        }
+    }
+
     /// <summary>
     /// The getter reads the control's current ItemsSource. The setter queues its work on the
     /// dispatcher, so reading straight after a set still returns the previous list until that work

@@ -1,5 +1,7 @@
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using ServiceReference1;
+using DorraTix.Controllers;
 using System.Windows;
 using System.Windows.Controls;
 
@@ -32,6 +34,9 @@ public partial class ОкноВводаРеквизитовБезнал : ChildW
         // the callback.
         DialogResult = true;
     }
+
+    private void Отправить() =>
+        OrderControlController.OrderTicket(null, new АтрибутыБезнал { Название = textBoxНазвание.Text, Телефон = textBoxТелефон.Text });
 
     private void CancelButtonClick(object sender, RoutedEventArgs e)
     {

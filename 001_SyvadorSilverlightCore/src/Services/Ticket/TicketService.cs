@@ -8,11 +8,11 @@ using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Syvador.Silverlight.Core.Model;
-using Syvador.Silverlight.Core.Services.Ticket.ServiceReference1;
+using ServiceReference1;
 using Newtonsoft.Json;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.PixelFormats;
-using AgeRestriction = Syvador.Silverlight.Core.Services.Ticket.ServiceReference1.AgeRestriction;
+using AgeRestriction = ServiceReference1.AgeRestriction;
 
 namespace Syvador.Silverlight.Core.Services.Ticket
 {

@@ -3,9 +3,8 @@
 #pragma warning disable 1573 // Disable "Missing param"
 #pragma warning disable 0105 // Disable "The using directive for ... appeared previously in this namespace"
 using OpenSilver;
+using OpenSilver.Internal.Xaml;
 
-namespace OpenSilver.Internal.Xaml
-{
     /// <summary>
     /// Provides a XAML factory for the file "/DorraTix;component/UI/DirectorControl.xaml".
     /// </summary>
@@ -308,6 +307,5 @@ namespace OpenSilver.Internal.Xaml
             return staticResource_a;
         }
     }
-}
 
 #pragma warning restore 1591 // Restore "Missing XML comment for publicly visible type or member"

@@ -8,11 +8,8 @@ using System.Windows.Ink;
 using System.Windows.Markup;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
+using OpenSilver.Internal.Xaml;
 
-namespace OpenSilver.Internal.Xaml
-{
-    [System.Diagnostics.DebuggerNonUserCode]
-    [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
     public sealed partial class ǀǀDorraTixǀǀComponentǀǀUiǀǀDirectorcontrolǀǀXamlǀǀFactory : global::OpenSilver.Internal.Xaml.IXamlComponentFactory<global::DorraTix.UI.DirectorControl>, global::OpenSilver.Internal.Xaml.IXamlComponentLoader<global::System.Windows.Controls.UserControl>
     {
         /// <summary>
@@ -346,4 +343,3 @@ namespace OpenSilver.Internal.Xaml
             return  @dataGridTextColumn;
         }
     }
-}

@@ -1,0 +1,7 @@
+namespace Syvador.Silverlight.Core
+{
+    public interface IContentControl : IControl
+    {
+        object Content { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Syvador.Silverlight.Core
+{
+    public interface IUserControl : IControl
+    {
+    }
+}

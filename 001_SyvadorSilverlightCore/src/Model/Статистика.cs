@@ -1,0 +1,7 @@
+namespace Syvador.Silverlight.Core.Model
+{
+    public class Статистика
+    {
+        public decimal СуммаПродаж { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Syvador.Silverlight.Core.Model
+{
+    public class СтатистикаПоМероприятию
+    {
+        public string НазваниеМероприятия { get; set; }
+
+        public decimal СуммаПродаж { get; set; }
+
+        public int КоличествоБилетов { get; set; }
+
+        public decimal СуммаБрони { get; set; }
+
+        public int КоличествоБрони { get; set; }
+    }
+}

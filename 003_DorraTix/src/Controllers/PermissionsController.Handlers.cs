@@ -1,0 +1,42 @@
+using System;
+using Syvador.Silverlight.Core;
+using Syvador.Silverlight.Core.Model;
+using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
+
+namespace DorraTix.Controllers
+{
+    public partial class PermissionsController
+    {
+        public PermissionsController(IPermissionsControl view)
+        {
+            _view = view;
+            _view.AllowSales += разрешение => РазрешениеНаПродажи(разрешение, true);
+            _view.DisallowSales += разрешение => РазрешениеНаПродажи(разрешение, false);
+            Data.Instance.ВыбранноеМероприятиеИзменено += DataМероприятиеИзменено;
+
+            DI.Get<TicketService>().ПолучитьВсеМероприятия(Data.Instance.Ключ, true, UpdatePermissions, ShowError, StartLoading, StopLoading);
+        }
+
+        static void ShowError(Exception ex) => DI.Get<IUiMessagesService>().DetailedError(ex);
+
+        static void StartLoading() => Data.Instance.IsLoading = true;
+
+        static void StopLoading() => Data.Instance.IsLoading = false;
+
+        void DataМероприятиеИзменено()
+        {
+            var мероприятие = Data.Instance.ВыбранноеМероприятие;
+            if (мероприятие == null)
+                return;
+
+            DI.Get<TicketService>().ПолучитьРазрешенияНаПродажи(Data.Instance.Ключ, мероприятие.Id, UpdatePermissions, ShowError, StartLoading, StopLoading);
+        }
+
+        void РазрешениеНаПродажи(ИнформацияОРазрешенииНаПродажуИЦенах разрешение, bool разрешить)
+        {
+            DI.Get<TicketService>().РазрешениеНаПродажи(Data.Instance.Ключ, разрешение.actionID, разрешение.posID, разрешить,
+                UpdatePermission, ShowError, StartLoading, StopLoading);
+        }
+    }
+}
