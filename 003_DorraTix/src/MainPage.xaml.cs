@@ -14,6 +14,7 @@ namespace DorraTix
         {
             // Named elements such as version stay null until this runs.
             InitializeComponent();
+            version.Text = typeof(App).Assembly.GetName().Version.ToString();
             _wrapper = new FrameworkElementWrapper(this);
             DataContext = Data.Instance;
             new MainPageController(this);

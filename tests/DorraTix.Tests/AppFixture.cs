@@ -1,26 +1,73 @@
+extern alias server;
 using System;
 using System.IO;
 using System.IO.IsolatedStorage;
+using System.Linq;
 using DorraTix.Example;
 using OpenSilver;
+using Syvador.Silverlight.Core.Model;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DorraTix.Tests;
 
-/// <summary>Starts the app once for all tests, with its settings in a fresh folder.</summary>
+/// <summary>Starts the ticket-service replacement and the app once for all tests, with the app's
+/// settings in a fresh folder.</summary>
 public sealed class AppFixture
 {
     public const string SavedUser = "kassa";
 
     public AppFixture()
     {
+        try
+        {
+            server::ServiceCore.ServiceCoreServer.Start();
+        }
+        catch (Exception e) when (e.ToString().Contains("address already in use"))
+        {
+            // A replacement server started by hand already answers there.
+        }
         var storage = Path.Combine(Path.GetTempPath(), "dorratix-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("DORRATIX_STORAGE", storage);
         IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"] = SavedUser;
         IsolatedStorageSettings.ApplicationSettings.Save();
         Screen.Start();
+        StartScreen = Screen.Show();
+    }
+
+    /// <summary>The text screen right after the start.</summary>
+    public static string StartScreen { get; private set; }
+
+    public static bool WaitFor(Func<bool> condition) => Headless.WaitFor(condition, Screen.Timeout);
+
+    public static bool Shows(string text) => Screen.Show().Contains(text);
+
+    public static string TopWindow => Headless.OpenWindows.LastOrDefault()?.GetType().Name;
+
+    /// <summary>Types the name and password into the login window and presses OK; waits for the
+    /// answer (a key, or a window over the login window).</summary>
+    public static void SignIn(string user, string password)
+    {
+        SignOut();
+        Screen.Type("nameBox", user);
+        Screen.Type("passwordBox", password);
+        Screen.Click("okButton");
+        Assert.True(WaitFor(() => Data.Instance.Ключ != null || TopWindow != "LoginWindow"));
+    }
+
+    /// <summary>Signs out through the main page when signed in; closes other windows.</summary>
+    public static void SignOut()
+    {
+        if (Headless.Run(() => Data.Instance.Ключ) != null)
+        {
+            Screen.Click("logoutButton");
+            Screen.Click("ButtonYes");
+            Assert.True(WaitFor(() => Data.Instance.Ключ == null && !Data.Instance.IsLoading));
+        }
+        foreach (var w in Headless.OpenWindows.Where(w => w.GetType().Name != "LoginWindow"))
+            Headless.Run(w.Close);
+        Assert.True(WaitFor(() => TopWindow == "LoginWindow"));
     }
 }
 

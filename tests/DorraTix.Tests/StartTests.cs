@@ -9,7 +9,7 @@ public class StartTests
     [Fact]
     public void StartShowsMainPageWithLoginWindowHoldingSavedName()
     {
-        var screen = Screen.Show();
+        var screen = AppFixture.StartScreen;
         Assert.StartsWith("== MainPage", screen);
         Assert.Contains("== window LoginWindow \"Введите учетные данные\"", screen);
         Assert.Contains($"nameBox TextBox \"{AppFixture.SavedUser}\"", screen);

@@ -48,7 +48,11 @@ namespace DorraTix.Controllers;
 
         private static void RefreshClick(IButtonBase button) =>
             Data.Instance.ЗагрузитьМероприятиеАсинхронно(null, null, null, null,
-                () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+                () => Data.Instance.IsLoading = true, () =>
+                {
+                    Data.Instance.IsLoading = false;
+                    Data.Instance.ОтметитьМероприятиеЗагружено();
+                });
 
         private void ТипУчётаClick(object sender, System.Windows.RoutedEventArgs e) => Data.Instance.ТипУчёта = _cashierControl.ТипУчётаCheckbox.IsChecked.GetValueOrDefault() ? ТипУчёта.SeatsNumbered : ТипУчёта.SeatsNotNumbered;
 

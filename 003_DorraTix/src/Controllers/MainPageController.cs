@@ -3,6 +3,7 @@ using System.Windows;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 using DorraTix.UI;
 using Html = System.Windows.Browser.HtmlPage;
 
@@ -73,6 +74,8 @@ public class MainPageController
 
     static void LogoutClick(IButtonBase obj) => DI.Get<IUiQuestionService>().Question("Выйти из сессии на всех устройствах?", () =>
     {
+        DI.Get<TicketService>().Выйти(Data.Instance.Ключ, () => { }, DI.Get<IUiMessagesService>().DetailedError,
+            () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
         Data.Instance.РольПользователя = null;
         Data.Instance.Ключ = null;
         Data.Instance.Клиент = null;

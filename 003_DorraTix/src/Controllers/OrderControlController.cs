@@ -64,7 +64,11 @@ public partial class OrderControlController
         Data.Instance.Заказ.Очистить();
         new TicketsWindow { DataContext = Data.Instance }.Show();
         Data.Instance.ЗагрузитьМероприятиеАсинхронно(null, null, null, null,
-            () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
+            () => Data.Instance.IsLoading = true, () =>
+            {
+                Data.Instance.IsLoading = false;
+                Data.Instance.ОтметитьМероприятиеЗагружено();
+            });
     }
 
     void МестаCollectionChanged(object? sender, NotifyCollectionChangedEventArgs? e)

@@ -5,6 +5,7 @@ using System.Windows.Media.Animation;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
+using Syvador.Silverlight.Core.Services.Ticket;
 
 namespace DorraTix.UI
 {
@@ -13,6 +14,20 @@ namespace DorraTix.UI
         public ChangePassword()
         {
             InitializeComponent();
+        }
+
+        private void OKButton_Click(object sender, RoutedEventArgs e)
+        {
+            if (Password.Password != PasswordConfirmation.Password)
+            {
+                DI.Get<IUiMessagesService>().Warning("Пароли не совпадают.");
+                return;
+            }
+            var failed = false;
+            DI.Get<TicketService>().ChangePassword(Data.Instance.Ключ, Password.Password,
+                ex => { failed = true; DI.Get<IUiMessagesService>().DetailedError(ex); },
+                () => Data.Instance.IsLoading = true,
+                () => { if (failed) Data.Instance.IsLoading = false; else OnPasswordChanged(); });
         }
 
         private void CancelButton_Click(object sender, RoutedEventArgs e)

@@ -16,6 +16,10 @@ namespace DorraTix.UI
             new LoginWindowController(this);
         }
 
+        // The help page opens outside the app's window.
+        void HelpLinkClick(object sender, System.Windows.RoutedEventArgs e) =>
+            Navigator.OpenUrl((string)((System.Windows.FrameworkElement)sender).Tag);
+
         public ITextBox UserNameBox => new TextBoxWrapper(nameBox);
         public IPasswordBox PasswordBox => new PasswordBoxWrapper(passwordBox);
         public IButtonBase OkButton => new ButtonBaseWrapper(okButton);

@@ -23,6 +23,7 @@ namespace System.Windows
 
         public string Name { get => (string)GetValue(NameProperty); set => SetValue(NameProperty, value); }
         public object DataContext { get => GetValue(DataContextProperty); set => SetValue(DataContextProperty, value); }
+        public object Tag { get; set; }
         public double Width { get => (double)GetValue(WidthProperty); set => SetValue(WidthProperty, value); }
         public double Height { get => (double)GetValue(HeightProperty); set => SetValue(HeightProperty, value); }
         public double MinWidth { get => (double)GetValue(MinWidthProperty); set => SetValue(MinWidthProperty, value); }

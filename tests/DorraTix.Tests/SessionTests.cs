@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.IO.IsolatedStorage;
+using DorraTix.Example;
+using OpenSilver;
+using Syvador.Silverlight.Core.Model;
+using Xunit;
+using static DorraTix.Tests.AppFixture;
+
+namespace DorraTix.Tests;
+
+[Collection("app")]
+public class SessionTests
+{
+    [Theory]
+    [InlineData("cashier", "cashier1", "actionsWindow ActionsWindow")]
+    [InlineData("director", "director1", "directorControl DirectorControl")]
+    public void SignInShowsTheRolePanelAndRemembersTheName(string user, string password, string panel)
+    {
+        SignIn(user, password);
+        Assert.True(WaitFor(() => TopWindow == null));
+        var screen = Screen.Show();
+        Assert.Contains(panel, screen);
+        Assert.Contains($"TextBlock \"{user}\"", screen);
+        Assert.Contains($"version TextBlock \"{typeof(App).Assembly.GetName().Version}\"", screen);
+        Assert.Contains("TextBlock \"http://localhost:32861\"", screen);
+        Assert.Equal(user, IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"]);
+    }
+
+    [Theory]
+    [InlineData("cashier", "wrong", "Неверный пароль")]
+    [InlineData("", "", "не найден")]
+    public void RefusedSignInShowsTheServersMessageAndKeepsTheWindow(string user, string password, string message)
+    {
+        SignIn(user, password);
+        Assert.True(WaitFor(() => TopWindow == "ChildWindow"));
+        Assert.Contains(message, Screen.Find<System.Windows.Controls.TextBox>("_textBox").Text);
+        Screen.Click("closeButton");
+        Assert.True(WaitFor(() => TopWindow == "LoginWindow"));
+        Assert.Null(Data.Instance.Ключ);
+        Assert.DoesNotContain("(disabled)", Screen.Show());
+    }
+
+    [Fact]
+    public void SignOutEndsTheSessionAndReopensTheLoginWindow()
+    {
+        SignIn("super", "super123");
+        var key = Data.Instance.Ключ;
+        SignOut();
+        Assert.Null(Data.Instance.РольПользователя);
+        Assert.Equal(0, Data.Instance.Заказ.Количество);
+        Exception refused = null;
+        Headless.Run(() => DI_TicketService().ChangePassword(key, "whatever123", e => refused = e, () => { }, () => { }));
+        Assert.True(WaitFor(() => refused != null));
+        Assert.Contains("доступа", refused.Message);
+    }
+
+    static Syvador.Silverlight.Core.Services.Ticket.TicketService DI_TicketService() =>
+        Syvador.Silverlight.Core.Services.DI.Get<Syvador.Silverlight.Core.Services.Ticket.TicketService>();
+
+    [Fact]
+    public void ChangedPasswordReplacesTheOldOne()
+    {
+        SignIn("cashier2", "cashier22");
+        Screen.Click("changePasswordButton");
+        Screen.Type("Password", "newsecret1");
+        Screen.Type("PasswordConfirmation", "newsecret1");
+        Screen.Click("OKButton");
+        Assert.True(WaitFor(() => TopWindow == "MessageWindow"));
+        Assert.Contains("Пароль изменён.", Screen.Show());
+        SignIn("cashier2", "cashier22");
+        Assert.True(WaitFor(() => TopWindow == "ChildWindow"));
+        SignIn("cashier2", "newsecret1");
+        Assert.NotNull(Data.Instance.Ключ);
+        Headless.Run(() => DI_TicketService().ChangePassword(Data.Instance.Ключ, "cashier22", e => throw e, () => { }, () => { }));
+    }
+
+    [Fact]
+    public void HelpLinkOpensThroughTheNavigator()
+    {
+        SignOut();
+        var bin = Directory.CreateTempSubdirectory().FullName;
+        var opened = Path.Combine(bin, "opened");
+        File.WriteAllText(Path.Combine(bin, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}\n");
+        File.SetUnixFileMode(Path.Combine(bin, "xdg-open"), (UnixFileMode)Convert.ToInt32("755", 8));
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        try
+        {
+            Screen.Click("Страница настройки");
+            Assert.True(WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0));
+            Assert.Equal("https://app.example/dl/help/setup.html", File.ReadAllText(opened).Trim());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+    }
+}
