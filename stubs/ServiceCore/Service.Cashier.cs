@@ -30,7 +30,7 @@ namespace ServiceCore
             namedTickets = м.Именные, schemeVersion = Enum.Parse<SchemeVersion>(м.ВерсияСхемы), hallName = м.Зал, address = м.Адрес
         };
 
-        public Task<ActionListResult> GetActionListExAsync(string key) => Готово(Выполнить<ActionListResult>(key, Продающие, п => new ActionListResult
+        public Task<ActionListResult> GetActionListExAsync(string key) => Готово(Выполнить<ActionListResult>(key, Все, п => new ActionListResult
         {
             List = с.Мероприятия.Where(м => !м.Шаблон && м.Активное && м.Дата >= DateTime.Today && !м.ЗапрещеноТочкам.Contains(п.Точка))
                 .OrderBy(м => м.Дата).Select(м => new ActionInfo { rawAction = Действие(м), Hall = м.Зал, NamedTickets = м.Именные }).ToArray()

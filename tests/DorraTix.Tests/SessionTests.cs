@@ -15,6 +15,11 @@ public class SessionTests
     [Theory]
     [InlineData("cashier", "cashier1", "actionsWindow ActionsWindow")]
     [InlineData("director", "director1", "directorControl DirectorControl")]
+    [InlineData("super", "super123", "actionsWindow ActionsWindow")]
+    [InlineData("orders", "orders12", "actionsWindow ActionsWindow")]
+    [InlineData("admin", "admin123", "directorControl DirectorControl")]
+    [InlineData("reports", "reports1", "directorControl DirectorControl")]
+    [InlineData("manager", "manager1", "directorControl DirectorControl")]
     public void SignInShowsTheRolePanelAndRemembersTheName(string user, string password, string panel)
     {
         SignIn(user, password);

@@ -64,7 +64,7 @@ public class MainPageController
         // Any key change hides the cashier panel, so an event must be picked again.
         _mainPage.CashierControl.Visibility = Visibility.Collapsed;
         _mainPage.ActionsWindow.Visibility = Data.Instance.РольПользователя.HasValue && (Data.Instance.РольПользователя.Value == РольПользователя.Кассир || Data.Instance.РольПользователя.Value == РольПользователя.Оператор || Data.Instance.РольПользователя.Value == РольПользователя.СтаршийКассир) ? Visibility.Visible : Visibility.Collapsed;
-        _mainPage.DirectorControl.Visibility = Data.Instance.РольПользователя.HasValue && (Data.Instance.РольПользователя.Value == РольПользователя.Бухгалтер || Data.Instance.РольПользователя.Value == РольПользователя.Администратор || Data.Instance.РольПользователя.Value == РольПользователя.Директор) ? Visibility.Visible : Visibility.Collapsed;
+        _mainPage.DirectorControl.Visibility = Data.Instance.РольПользователя.HasValue && (Data.Instance.РольПользователя.Value == РольПользователя.Бухгалтер || Data.Instance.РольПользователя.Value == РольПользователя.Администратор || Data.Instance.РольПользователя.Value == РольПользователя.Директор || Data.Instance.РольПользователя.Value == РольПользователя.Менеджер) ? Visibility.Visible : Visibility.Collapsed;
         // Same rule as ContentFullScreenChanged: shown only when signed in and not full screen.
         // Keep both in step.
         _mainPage.LoginPanel.Visibility = !Application.Current.Host.Content.IsFullScreen && !string.IsNullOrEmpty(Data.Instance.Ключ) ? Visibility.Visible : Visibility.Collapsed;

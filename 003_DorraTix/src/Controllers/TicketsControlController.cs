@@ -17,7 +17,7 @@ namespace DorraTix.Controllers
         {
             Data.Instance.IsLoading = true;
             билет.БылОткрыт = true;
-            DorraTix.Services.PrintService.PrintPDF(билет.Uri);
+            System.Windows.Browser.HtmlPage.Window.Navigate(билет.Uri, "_blank");
             Data.Instance.IsLoading = false;
         }
     }

@@ -83,7 +83,7 @@ namespace System.Windows.Data
             for (int i = 0; ok && i < steps.Length; i++)
             {
                 Listen(cur, steps[i]);
-                var p = cur.GetType().GetProperty(steps[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.FlattenHierarchy);
+                var p = cur.GetType().GetProperty(steps[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy);
                 if (p == null || p.GetIndexParameters().Length > 0) { ok = false; break; }
                 if (i == steps.Length - 1) { leafOwner = cur; leafProperty = p; }
                 cur = p.GetValue(cur);
