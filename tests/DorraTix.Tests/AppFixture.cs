@@ -20,14 +20,7 @@ public sealed class AppFixture
 
     public AppFixture()
     {
-        try
-        {
-            server::ServiceCore.ServiceCoreServer.Start();
-        }
-        catch (Exception e) when (e.ToString().Contains("address already in use"))
-        {
-            // A replacement server started by hand already answers there.
-        }
+        server::ServiceCore.ServiceCoreServer.Start();
         var storage = Path.Combine(Path.GetTempPath(), "dorratix-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("DORRATIX_STORAGE", storage);
         IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"] = SavedUser;
