@@ -60,7 +60,7 @@ public static class Screen
             CheckBox c => $"\"{Caption(c.Content)}\" [{(c.IsChecked == true ? "x" : " ")}]",
             ButtonBase b => $"\"{Caption(b.Content)}\"",
             Selector s => $"#{s.SelectedIndex} of {string.Join(" | ", Items(s))}",
-            ItemsControl i => $"{string.Join(" | ", Items(i))}",
+            ItemsControl i => $"{i.Items.Count} items",
             _ => ""
         };
         var name = string.IsNullOrEmpty(e.Name) ? "" : e.Name + " ";

@@ -73,6 +73,8 @@ public class SessionTests
         Screen.Click("OKButton");
         Assert.True(WaitFor(() => TopWindow == "MessageWindow"));
         Assert.Contains("Пароль изменён.", Screen.Show());
+        Screen.Click("ОК");
+        Assert.True(WaitFor(() => TopWindow == null));
         SignIn("cashier2", "cashier22");
         Assert.True(WaitFor(() => TopWindow == "ChildWindow"));
         SignIn("cashier2", "newsecret1");
