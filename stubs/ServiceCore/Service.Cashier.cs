@@ -125,7 +125,7 @@ namespace ServiceCore
         {
             if (items == null || items.Length == 0)
                 throw new Ошибка(4, "Заказ пуст");
-            if ((оплатить || приглашение) && Группа(п) == UserGroups.ТолькоЗаказы)
+            if (оплатить && !приглашение && Группа(п) == UserGroups.ТолькоЗаказы)
                 throw new Ошибка(3, "Вам разрешено только бронирование");
             var м = Найти(items[0].actionID);
             if (items.Any(i => i.actionID != м.Id))

@@ -5,7 +5,6 @@ using Syvador.Silverlight.Core.Services.Ticket;
 using ServiceReference1;
 using System.Collections.Generic;
 using System.Linq;
-using DorraTix.Services;
 using DorraTix.UI;
 
 namespace DorraTix.Controllers;
@@ -112,7 +111,7 @@ namespace DorraTix.Controllers;
 	    }
 
 	    void РаспечататьСертификат(ИнформацияОСертификате сертификат) =>
-		    DI.Get<TicketService>().PrintCertificate(Data.Instance.Ключ, сертификат.serverInfo.id, uri => PrintService.PrintPDF(new System.Uri(uri)),
+		    DI.Get<TicketService>().PrintCertificate(Data.Instance.Ключ, сертификат.serverInfo.id, uri => System.Windows.Browser.HtmlPage.Window.Navigate(new System.Uri(uri), "_blank"),
 			    DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 	    void ShowAllCertificates(bool paid) =>

@@ -3,7 +3,6 @@ using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services.Ticket;
 using System.Linq;
-using DorraTix.Services;
 using DorraTix.UI;
 
 namespace DorraTix.Controllers;
@@ -26,11 +25,11 @@ namespace DorraTix.Controllers;
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         /// <summary>
-        /// The ordered certificate's document is printed like a ticket.
+        /// The ordered certificate's document opens in the browser.
         /// </summary>
         private static void Create(CertificateValueEntry стоимость) =>
             DI.Get<TicketService>().ЗаказатьСертификат(Data.Instance.Ключ, стоимость.id, стоимость.customValue,
-                uri => PrintService.PrintPDF(new System.Uri(uri)),
+                uri => System.Windows.Browser.HtmlPage.Window.Navigate(new System.Uri(uri), "_blank"),
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private static ICreateCertificateControl Show()

@@ -28,7 +28,7 @@ namespace DorraTix.Controllers
 				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 		private static void PrintOrder(ИнформацияОБилете билет) =>
-			DI.Get<TicketService>().ReprintOrder(Data.Instance.Ключ, билет.orderCode, Data.Instance.ТипБилета, url => PrintService.PrintPDF(new Uri(url)),
+			DI.Get<TicketService>().ReprintOrder(Data.Instance.Ключ, билет.orderCode, Data.Instance.ТипБилета, url => System.Windows.Browser.HtmlPage.Window.Navigate(new Uri(url), "_blank"),
 				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 		private IETicketsControl _eTicketsControl;

@@ -20,6 +20,11 @@ namespace DorraTix.Controllers
             Data.Instance.ВыбранноеМероприятиеИзменено += DataМероприятиеИзменено;
             Data.Instance.МестаМероприятияИзменены += DataМестаМероприятияИзменены;
             Data.Instance.PreviewPlacesChanged += DataPreviewPlacesChanged;
+            Data.Instance.МероприятиеЗагружено += () =>
+            {
+                if (Data.Instance.Мероприятие != null)
+                    ЗагрузитьМероприятие(Data.Instance.Мероприятие);
+            };
         }
 
         private void DataPreviewPlacesChanged()

@@ -118,10 +118,10 @@ namespace DorraTix.Controllers
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         /// <summary>
-        /// The order's invoice, as the cashless requisites window promises.
+        /// The order's invoice, as the cashless requisites window promises; it opens in the browser.
         /// </summary>
         static void UnsoldTicketsPrintOrder(ИнформацияОБилете билет) =>
-            DI.Get<TicketService>().getInvoice(Data.Instance.Ключ, билет.orderCode, PrintService.PrintPDF,
+            DI.Get<TicketService>().getInvoice(Data.Instance.Ключ, билет.orderCode, uri => System.Windows.Browser.HtmlPage.Window.Navigate(uri, "_blank"),
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         void UnsoldTicketsUnbook(ИнформацияОБилете билет)

@@ -19,11 +19,13 @@ namespace DorraTix.UI
     {
         private readonly ActionListController _controller;
         private List<МероприятиеКратко> _actionsList;
+        private readonly bool _шаблоны;
 
         public ActionList(IEnumerable<МероприятиеКратко> мероприятия, bool шаблоны)
         {
             InitializeComponent();
             DataContext = Data.Instance;
+            _шаблоны = шаблоны;
             if (шаблоны)
                 Title = "Шаблоны залов";
 
@@ -43,6 +45,8 @@ namespace DorraTix.UI
             set
             {
                 _actionsList = value;
+                // The controller hands back the same list after reloading it, so the items are rebuilt from scratch.
+                itemsControl.ItemsSource = null;
                 itemsControl.ItemsSource = value;
             }
         }
@@ -69,8 +73,9 @@ namespace DorraTix.UI
         private void CopyClick(object sender, RoutedEventArgs e) =>
             ShowEventWindow(new CreateEvent(ActionOf(sender)) { Mode = CreateEvent.CreateEventMode.Copy }, ActionOf(sender));
 
+        /// <summary>In the events list makes a hall template of the event; in the templates list makes an event of the template.</summary>
         private void TemplateClick(object sender, RoutedEventArgs e) =>
-            ShowEventWindow(new CreateEvent(ActionOf(sender)) { Mode = CreateEvent.CreateEventMode.Template }, ActionOf(sender));
+            ShowEventWindow(new CreateEvent(ActionOf(sender)) { Mode = _шаблоны ? CreateEvent.CreateEventMode.Copy : CreateEvent.CreateEventMode.Template }, ActionOf(sender));
 
         private void EditPropertiesClick(object sender, RoutedEventArgs e) => ShowEventWindow(new CreateEvent(ActionOf(sender)), ActionOf(sender));
 
