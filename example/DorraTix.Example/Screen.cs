@@ -64,7 +64,26 @@ public static class Screen
             _ => ""
         };
         var name = string.IsNullOrEmpty(e.Name) ? "" : e.Name + " ";
-        return $"{name}{e.GetType().Name} {state}{(e is Control { IsEnabled: false } ? " (disabled)" : "")}";
+        var data = OwnData(e) ? $" {{{e.DataContext}}}" : "";
+        return $"{name}{e.GetType().Name} {state}{data}{(e is Control { IsEnabled: false } ? " (disabled)" : "")}";
+    }
+
+    /// <summary>An element with its own data that tells what it is (a seat, a list row).</summary>
+    static bool OwnData(FrameworkElement e) =>
+        e.DataContext != null && e.DataContext != (VisualTreeHelper.GetParent(e) as FrameworkElement)?.DataContext
+        && e.DataContext.GetType().GetMethod("ToString", System.Type.EmptyTypes).DeclaringType != typeof(object);
+
+    static IEnumerable<FrameworkElement> Shown(DependencyObject d, bool inItem)
+    {
+        if (d is UIElement { Visibility: Visibility.Collapsed })
+            yield break;
+        var e = d as FrameworkElement;
+        var item = inItem || (e != null && OwnData(e));
+        if (e != null && (OwnData(e) || e is TextBlock { Text.Length: > 0 } || e is Control || (!item && !string.IsNullOrEmpty(e.Name))))
+            yield return e;
+        for (var i = 0; i < VisualTreeHelper.GetChildrenCount(d); i++)
+            foreach (var c in Shown(VisualTreeHelper.GetChild(d, i), item))
+                yield return c;
     }
 
     static IEnumerable<string> Items(ItemsControl i) =>
@@ -77,12 +96,14 @@ public static class Screen
         foreach (var root in Roots())
         {
             sb.AppendLine(root is ChildWindow w ? $"== window {root.GetType().Name} \"{w.Title}\"" : $"== {root.GetType().Name}");
-            foreach (var e in Visible(root).Skip(1))
-                if (!string.IsNullOrEmpty(e.Name) || e is TextBlock { Text.Length: > 0 } || e is ButtonBase)
-                    sb.AppendLine("  " + Describe(e));
+            foreach (var e in Shown(root, false).Where(e => e != root))
+                sb.AppendLine("  " + Describe(e));
         }
         return sb.ToString();
     });
+
+    /// <summary>The visible elements of every open window, the top window first.</summary>
+    public static IEnumerable<FrameworkElement> Elements() => Enumerable.Reverse(Roots()).SelectMany(Visible);
 
     /// <summary>Finds a visible control by its name or its text, in the top window first;
     /// NAME#N takes the N-th match.</summary>
@@ -90,8 +111,9 @@ public static class Screen
     {
         var parts = name.Split('#');
         var n = parts.Length > 1 ? int.Parse(parts[1]) : 1;
-        var found = Enumerable.Reverse(Roots()).SelectMany(Visible).OfType<T>()
-            .Where(e => e.Name == parts[0] || (e is ButtonBase b && Caption(b.Content) == parts[0]))
+        var found = Elements().OfType<T>()
+            .Where(e => e.Name == parts[0] || (e is ButtonBase b && Caption(b.Content) == parts[0]) || (e is TextBlock t && t.Text == parts[0])
+                || (OwnData(e) && e.DataContext.ToString() == parts[0]))
             .Skip(n - 1).FirstOrDefault();
         return found ?? throw new ArgumentException($"No visible {typeof(T).Name} '{name}'.");
     }
@@ -107,6 +129,13 @@ public static class Screen
 
     public static void Pick(string name, int index) => Act(() => Find<Selector>(name).SelectedIndex = index);
 
+    /// <summary>Presses the left mouse button on the element (a tile, a seat).</summary>
+    public static void Mouse(string name) => Act(() =>
+    {
+        var e = Find<FrameworkElement>(name);
+        Headless.MouseDown(OwnData(e) ? Visible(e).Last() : e);
+    });
+
     public static void Key(string name, string key) => Act(() => Headless.PressKey(Find<FrameworkElement>(name), Enum.Parse<Key>(key, true)));
 
     static void Act(Action a)
@@ -120,15 +149,17 @@ public static class Screen
     {
         var w = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (w.Length == 0) return true;
+        var rest = line.Trim()[w[0].Length..].Trim();
         switch (w[0])
         {
             case "quit": return false;
             case "show": break;
-            case "click": Click(w[1]); break;
+            case "click": Click(rest); break;
+            case "mouse": Mouse(rest); break;
             case "type": Type(w[1], w.Length > 2 ? w[2] : ""); break;
             case "pick": Pick(w[1], int.Parse(w[2])); break;
             case "key": Key(w[1], w[2]); break;
-            default: Console.WriteLine("commands: click NAME | type NAME TEXT | pick NAME N | key NAME KEY | show | quit"); return true;
+            default: Console.WriteLine("commands: click NAME | mouse NAME | type NAME TEXT | pick NAME N | key NAME KEY | show | quit"); return true;
         }
         Console.Write(Show());
         foreach (var m in Headless.Messages) Console.WriteLine("message: " + m);

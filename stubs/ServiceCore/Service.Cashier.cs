@@ -256,7 +256,7 @@ namespace ServiceCore
             var сертификат = заказ.Сертификат == null ? null : с.Сертификаты.FirstOrDefault(x => x.Id == заказ.Сертификат);
             return new OrderContentV2
             {
-                ticketName = б.Название, placeID = б.Id, типОплатыЗаказа = б.Безнал ? ТипОплатыЗаказа.Безнал : ТипОплатыЗаказа.Налич, printed = б.Распечатан,
+                ticketName = б.Название + (string.IsNullOrEmpty(б.Комментарий) ? "" : Environment.NewLine + "🖹 " + б.Комментарий), placeID = б.Id, типОплатыЗаказа = б.Безнал ? ТипОплатыЗаказа.Безнал : ТипОплатыЗаказа.Налич, printed = б.Распечатан,
                 orderCode = б.Заказ, ticketCode = б.Штрихкод, autoSaleUpcoming = !б.Оплачен && с.Мероприятие(б.Мероприятие).Автопродажа, bookDate = б.Создан,
                 printDate = б.КогдаРаспечатан,
                 certificateInfo = сертификат == null ? null : new AppliedCertificateInfo { code = сертификат.Код, amount = заказ.СуммаСертификата }

@@ -44,20 +44,20 @@ namespace DorraTix.UI
             {
                 using(var client = new HttpClient())
                 {
-                    // A failed download throws here, before the try block, so the finally below
-                    // never closes the dialog.
-                    var bytes = await client.GetByteArrayAsync(UriToPrint);
+                    // A failed download gives no bytes: writing the file throws in the try block,
+                    // and the finally below closes the dialog.
+                    var bytes = await client.GetByteArrayAsync(UriToPrint).ContinueWith(t => t.IsFaulted ? null : t.Result);
                     Dispatcher.CurrentDispatcher.BeginInvoke(() =>
                     {
                         try
                         {
                             // A new Guid in each name keeps repeated prints from overwriting each
-                            // other in the Documents folder.
-                            var fileName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments)
-                                + @"\quaritix Билет " + Guid.NewGuid().ToString() + ".pdf";
+                            // other in the temp folder.
+                            var fileName = Path.Combine(Path.GetTempPath(), "quaritix Билет " + Guid.NewGuid().ToString() + ".pdf");
                             File.WriteAllBytes(fileName, bytes);
                             // Marking as printed is requested before printing starts; all four
                             // callbacks are empty, so its outcome is ignored.
+                            if (Data.Instance.Билет != null)
                             DI.Get<TicketService>().ПометитьРаспечатанным(
                                 Data.Instance.Ключ,
                                 Data.Instance.Билет,

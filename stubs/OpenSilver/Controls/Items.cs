@@ -222,7 +222,7 @@ namespace System.Windows.Controls.Primitives
                 return;
             }
             var i = IndexOf(sel);
-            if (i < 0 && Items.Count > 0) SelectedItem = null;
+            if (i < 0 && (Items.Count > 0 || SelectedIndex >= 0)) SelectedItem = null;
             else if (i != SelectedIndex) Sync(() => SelectedIndex = i);
         }
     }
