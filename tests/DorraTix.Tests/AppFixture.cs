@@ -20,7 +20,7 @@ public sealed class AppFixture
 
     public AppFixture()
     {
-        server::ServiceCore.ServiceCoreServer.Start();
+        Server = server::ServiceCore.ServiceCoreServer.Start().Services.GetService(typeof(server::ServiceCore.Состояние)) as server::ServiceCore.Состояние;
         var storage = Path.Combine(Path.GetTempPath(), "dorratix-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("DORRATIX_STORAGE", storage);
         IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"] = SavedUser;
@@ -28,6 +28,9 @@ public sealed class AppFixture
         Screen.Start();
         StartScreen = Screen.Show();
     }
+
+    /// <summary>The ticket-service replacement's state.</summary>
+    public static server::ServiceCore.Состояние Server { get; private set; }
 
     /// <summary>The text screen right after the start.</summary>
     public static string StartScreen { get; private set; }
