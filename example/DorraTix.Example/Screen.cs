@@ -57,6 +57,7 @@ public static class Screen
             TextBox t => $"\"{t.Text}\"",
             PasswordBox p => $"[{new string('*', p.Password?.Length ?? 0)}]",
             TextBlock t => $"\"{t.Text}\"",
+            RichTextBox r => $"\"{r.Selection.Text}\"",
             CheckBox c => $"\"{Caption(c.Content)}\" [{(c.IsChecked == true ? "x" : " ")}]",
             ButtonBase b => $"\"{Caption(b.Content)}\"",
             Selector s => $"#{s.SelectedIndex} of {string.Join(" | ", Items(s))}",
@@ -105,16 +106,20 @@ public static class Screen
     /// <summary>The visible elements of every open window, the top window first.</summary>
     public static IEnumerable<FrameworkElement> Elements() => Enumerable.Reverse(Roots()).SelectMany(Visible);
 
-    /// <summary>Finds a visible control by its name or its text, in the top window first;
-    /// NAME#N takes the N-th match.</summary>
+    /// <summary>Finds a visible control by its name, else by its caption, data or text, in the top
+    /// window first; NAME#N takes the N-th match.</summary>
     public static T Find<T>(string name) where T : FrameworkElement
     {
         var parts = name.Split('#');
         var n = parts.Length > 1 ? int.Parse(parts[1]) : 1;
-        var found = Elements().OfType<T>()
-            .Where(e => e.Name == parts[0] || (e is ButtonBase b && Caption(b.Content) == parts[0]) || (e is TextBlock t && t.Text == parts[0])
-                || (OwnData(e) && e.DataContext.ToString() == parts[0]))
-            .Skip(n - 1).FirstOrDefault();
+        var all = Elements().OfType<T>().ToList();
+        var found = new Func<T, bool>[]
+            {
+                e => e.Name == parts[0],
+                e => e is ButtonBase b && Caption(b.Content) == parts[0],
+                e => OwnData(e) && e.DataContext.ToString() == parts[0],
+                e => e is TextBlock t && t.Text == parts[0]
+            }.Select(match => all.Where(match).Skip(n - 1).FirstOrDefault()).FirstOrDefault(e => e != null);
         return found ?? throw new ArgumentException($"No visible {typeof(T).Name} '{name}'.");
     }
 

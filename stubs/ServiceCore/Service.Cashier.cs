@@ -217,6 +217,7 @@ namespace ServiceCore
                         new XAttribute("Дата", с.Мероприятие(б.Мероприятие).Дата.ToString("s")))));
                     return Файл(Текст(xml.ToString()), "application/xml", имя + ".xml");
                 case TicketPrintType.Эксельцсв:
+                case TicketPrintType.TextFile:
                     return Файл(Текст("ШтрихКод;Билет;Дата;Цена;Заказ\r\n" + string.Join("\r\n", билеты.Select(Строка))), "text/csv", имя + ".csv");
                 case TicketPrintType.Архивэтикеток:
                     using (var поток = new MemoryStream())
@@ -230,7 +231,7 @@ namespace ServiceCore
 
                         return Файл(поток.ToArray(), "application/zip", имя + ".zip");
                     }
-                case TicketPrintType.TextFile:
+                case TicketPrintType.PlainTextFile:
                     return Файл(Текст(string.Join("\r\n\r\n", билеты.Select(б => string.Join("\r\n", СтрокиБилета(б, null).Where(x => x != ""))))), "text/plain", имя + ".txt");
                 case TicketPrintType.PlainTextFileOneLine:
                     return Файл(Текст(string.Join("|", билеты.Select(Строка))), "text/plain", имя + ".txt");

@@ -17,7 +17,7 @@ public class CashierTests
         SignIn(user, password);
         Assert.True(WaitFor(() => TopWindow == null && Shows($"TextBlock \"{name}\"")));
         Screen.Mouse(name);
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == name && Data.Instance.Мероприятие.Места.Count > 0 && !Data.Instance.IsLoading));
+        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == name && !Data.Instance.IsLoading));
     }
 
     static Место[] FreeSeats(int count) => Headless.Run(() =>
@@ -100,5 +100,135 @@ public class CashierTests
             Data.Instance.Мероприятие.Места.Single(м => м.Id == s.Id).Состояние == СостояниеМеста.Забронировано)));
         Assert.Equal(0, InBasket);
         Assert.Equal("звонок Иванова", Server.Заказы.Last().CallId);
+    }
+
+    [Fact]
+    public void FilterDimsOtherSectionsAndAddsOnlyFreeMatchingSeats()
+    {
+        OpenEvent("Щелкунчик");
+        Screen.Pick("sectionSelector", 3);
+        Assert.True(WaitFor(() => Data.Instance.Мероприятие.Места.All(м => м.IsDisabled == (м.Секция.Название != "Партер"))));
+        var expected = Headless.Run(() => Data.Instance.Мероприятие.Места.Count(м => !м.IsDisabled && м.Состояние == СостояниеМеста.Свободно));
+        Screen.Click("addSelectedButton");
+        Assert.Equal(expected, InBasket);
+        Assert.True(Data.Instance.Заказ.OrderItems.OfType<ЗаказСМестом>().All(з => з.Место.Секция.Название == "Партер"));
+    }
+
+    [Fact]
+    public void LargeHallOpensASectionAndGoesBackToTheWholePlan()
+    {
+        SignIn("super", "super123");
+        Assert.True(WaitFor(() => TopWindow == null && Shows("TextBlock \"Рок-фестиваль\"")));
+        Screen.Mouse("Рок-фестиваль");
+        Assert.True(WaitFor(() => Shows("Image  {Сектор 2}")));
+        Screen.Mouse("Сектор 2#2");
+        Assert.True(WaitFor(() => !Data.Instance.IsLoading && Data.Instance.Мероприятие.Места.Count > 0
+            && Data.Instance.Мероприятие.Места.All(м => м.Секция.Название == "Сектор 2")));
+        Screen.Click("fullSchemeButton");
+        Assert.True(WaitFor(() => Shows("Image  {Сектор 2}") && !Shows("fullSchemeButton")));
+    }
+
+    [Fact]
+    public void GeneralAdmissionTicketGoesToTheBasket()
+    {
+        OpenEvent("Щелкунчик");
+        Screen.Pick("sectionSelector#2", 0);
+        Screen.Click("orderButton");
+        Assert.IsType<ЗаказБезМеста>(Assert.Single(Data.Instance.Заказ.OrderItems));
+    }
+
+    /// <summary>Picks free seats and books them with the comment prompt; waits for the tickets.</summary>
+    static void Book(int seats)
+    {
+        foreach (var seat in FreeSeats(seats))
+            Screen.Mouse(seat.ToString());
+        Screen.Click("orderButton#2");
+        Screen.Click("ButtonYes");
+        Assert.True(WaitFor(() => TopWindow == "TicketsWindow"));
+    }
+
+    [Fact]
+    public void OutputFormatAndOffBooksTravelWithTheOrder()
+    {
+        OpenEvent("Щелкунчик");
+        Screen.Click("checkBoxТекстовыйФайл");
+        Screen.Click("checkBoxВнеУчёта");
+        Book(1);
+        Assert.EndsWith(".csv", Data.Instance.ПринятыйЗаказ.Билеты.Single().Uri.ToString());
+        Assert.Equal(1, Server.Билеты.Last().Учёт);
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Screen.Click("checkBoxТекстовыйФайл");
+        Screen.Click("checkBoxВнеУчёта");
+    }
+
+    [Fact]
+    public void IssuedTicketOpensAndNewOrderClosesTheList()
+    {
+        OpenEvent("Щелкунчик");
+        Book(1);
+        var ticket = Data.Instance.ПринятыйЗаказ.Билеты.Single();
+        Screen.Click(ticket.Название);
+        Assert.True(ticket.БылОткрыт);
+        Assert.Equal(ticket.Uri, Headless.LastNavigated);
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Assert.True(WaitFor(() => TopWindow == null));
+    }
+
+    [Fact]
+    public void CashlessOrderCarriesTheClientsRequisites()
+    {
+        OpenEvent("Щелкунчик");
+        Screen.Click("checkBoxОплатаБезнал");
+        Screen.Mouse(FreeSeats(1)[0].ToString());
+        Screen.Click("orderButton#2");
+        Screen.Click("OKButton");
+        Assert.True(WaitFor(() => TopWindow == "MessageWindow"));
+        Screen.Click("ОК");
+        Screen.Type("textBoxНазвание", "ООО Ромашка");
+        Screen.Type("textBoxТелефон", "123-45-67");
+        Screen.Click("OKButton");
+        Screen.Click("ButtonYes");
+        Assert.True(WaitFor(() => TopWindow == "TicketsWindow"));
+        var order = Server.Заказы.Last();
+        Assert.True(order.Безнал);
+        Assert.Contains("ООО Ромашка", order.Реквизиты);
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Screen.Click("checkBoxОплатаБезнал");
+    }
+
+    [Fact]
+    public void UnsoldPlacesReportAndSalesStatisticsShowTheirText()
+    {
+        OpenEvent("Рок-фестиваль");
+        Screen.Pick("sectionSelector#2", 0);
+        Screen.Click("orderButton");
+        Screen.Click("orderButton#2");
+        Screen.Click("ButtonYes");
+        Assert.True(WaitFor(() => TopWindow == "TicketsWindow"));
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Screen.Click("unsoldPlacesReportButton");
+        Assert.True(WaitFor(() => TopWindow == "ScrollableTextWindow" && Shows("Фан-зона (без мест): 299 из 300")));
+        Screen.Click("Закрыть");
+        Screen.Click("statisticsButton");
+        Screen.Click("OK");
+        Assert.True(WaitFor(() => TopWindow == "ScrollableTextWindow" && Shows("Рок-фестиваль: 1шт.")));
+    }
+
+    [Fact]
+    public void InvitationIssuesTicketsOfPriceZero()
+    {
+        OpenEvent("Щелкунчик", "orders", "orders12");
+        Screen.Mouse(FreeSeats(1)[0].ToString());
+        Screen.Click("inviteButton");
+        Assert.True(WaitFor(() => TopWindow == "TicketsWindow"));
+        var ticket = Server.Билеты.Last();
+        Assert.True(ticket.Приглашение);
+        Assert.Equal(0, ticket.Цена);
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
     }
 }

@@ -468,15 +468,15 @@ namespace DorraTix.Controllers
         {
             foreach (var place in Data.Instance.Мероприятие.Места)
             {
-                // Staff pick every place passing the section, row and price checks, whatever its
-                // state or price. An Id of 0 and a price of 0 mean no restriction.
+                // Staff pick every free place passing the section, row and price checks, whatever
+                // its price. An Id of 0 and a price of 0 mean no restriction.
                 if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Администратор)
                 {
                     var пройденаПроверкаСекции = place.Секция.Id == Data.Instance.ВыбраннаяСекция.Id ||
                                                  Data.Instance.ВыбраннаяСекция.Id == 0;
                     var пройденаПроверкаРяда = Data.Instance.ВыбранныйРяд == null || Data.Instance.ВыбранныйРяд.Id == 0 || place.Ряд.Id == Data.Instance.ВыбранныйРяд.Id;
                     var пройденаПроверкаЦены = _фильтр.Цена == 0 || place.Цена == _фильтр.Цена;
-                    if (пройденаПроверкаСекции && пройденаПроверкаРяда && пройденаПроверкаЦены)
+                    if (пройденаПроверкаСекции && пройденаПроверкаРяда && пройденаПроверкаЦены && place.Состояние == СостояниеМеста.ДоступноДляПродажи)
                         Data.Instance.Заказ.Добавить(new ЗаказСМестом(place));
                 }
                 else

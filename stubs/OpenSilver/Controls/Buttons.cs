@@ -133,7 +133,8 @@ namespace System.Windows.Controls
         public TextSelection Selection { get; }
         // Headless: the whole text is selected; Selection.Text replaces it.
         internal string PlainText = "";
-        public string Xaml { get; set; }
+        string xaml;
+        public string Xaml { get => xaml; set { xaml = value; PlainText = System.Xml.Linq.XElement.Parse("<r>" + value + "</r>").Value; } }
     }
 
     public class ProgressBar : RangeBase
