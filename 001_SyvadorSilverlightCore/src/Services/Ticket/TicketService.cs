@@ -20,6 +20,26 @@ namespace Syvador.Silverlight.Core.Services.Ticket
     {
         private static ServiceCoreSoapClient serviceCoreClient;
 
+        /// <summary>
+        /// Runs a request's work; a failure of the request itself (no connection, a SOAP fault) reaches onError and onEnd
+        /// on the UI thread like any other error.
+        /// </summary>
+        private static async void Выполнить(Func<Task> работа, Action<Exception> onError, Action onEnd)
+        {
+            try
+            {
+                await работа();
+            }
+            catch (Exception ex)
+            {
+                Dispatcher.CurrentDispatcher.BeginInvoke(() =>
+                                                          {
+                                                              onError(ex);
+                                                              onEnd();
+                                                          });
+            }
+        }
+
         public void ЭкспортCSV(string ключ, long мероприятиеId, Action<Uri> onSuccess, Action<Exception> onError, Action onBegin,
             Action onEnd)
         {
@@ -27,7 +47,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.generateActionCsvAsync(ключ, мероприятиеId);
 
@@ -47,7 +67,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -58,7 +78,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.generateActionKremlinCsvAsync(ключ, мероприятиеId);
 
@@ -78,7 +98,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -88,7 +108,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.GetTemplatesListExAsync(ключ);
 
@@ -128,7 +148,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
 
             client.GetTemplatesListExAsync(ключ);
@@ -141,7 +161,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ОтметитьВалидациюAsync(ключ, validationData.ToArray());
 
@@ -161,7 +181,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
         
@@ -172,7 +192,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.generateActionXmlAsync(ключ, мероприятиеId);
 
@@ -192,7 +212,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -203,7 +223,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.updateActionBarcodesAsync(ключ, actionId, posName, barCodes.ToArray());
 
@@ -223,7 +243,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -234,7 +254,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetActionPrintRestrictionAsync(ключ, IDМероприятия, ПечатьОграничена);
 
@@ -254,7 +274,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -265,7 +285,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetActionNamedTicketsAsync(ключ, IDМероприятия, установить);
 
@@ -285,7 +305,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -295,7 +315,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetActionAutosalesAsync(ключ, IDМетроприятия, autosales);
 
@@ -315,7 +335,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -325,7 +345,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         try
                         {
@@ -408,7 +428,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                         {
                             onEnd();
                         }
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -418,7 +438,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.GetActionListExAsync(ключ);
 
@@ -448,7 +468,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -458,7 +478,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.GetEventsListEx3Async(ключ);
 
@@ -502,7 +522,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -513,7 +533,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.ПолучитьОграниченияБрониAsync(ключ);
 
@@ -533,7 +553,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -544,7 +564,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                     {
                         var result = await client.ПолучитьРазрешенияИЦеныAsync(ключ, мероприятиеId);
 
@@ -564,7 +584,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onEnd();
                                                                       }
                                                                   });
-                    })
+                    }, onError, onEnd))
                     .Start();
         }
 
@@ -575,7 +595,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ОграничитьБронюAsync(ключ, кассаId, limit, включить);
 
@@ -595,7 +615,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     }).Start();
+                     }, onError, onEnd)).Start();
         }
 
         public void РазрешениеНаПродажи(string ключ, long мероприятиеId, long кассаId, bool разрешить, Action<long, long, bool> onSuccess, Action<Exception> onError, 
@@ -605,7 +625,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.РазрешитьПродажуAsync(ключ, кассаId, мероприятиеId, разрешить);
 
@@ -625,7 +645,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -635,7 +655,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ЗапретитьЦеныAsync(ключ, кассаId, мероприятиеId, prices.ToArray());
 
@@ -655,7 +675,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -666,7 +686,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.managerRawReportAsync(ключ, detailed, dateFrom, dateTo, archive);
 
@@ -686,7 +706,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -697,7 +717,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.salesAnalysisReportAsync(ключ, dateFrom, dateTo);
 
@@ -717,7 +737,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -728,7 +748,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.salesActionAnalysisReportAsync(ключ, dateFrom, dateTo);
 
@@ -748,7 +768,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -759,7 +779,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.managerPrintedUnpaidReportAsync(ключ);
 
@@ -779,7 +799,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -795,7 +815,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 			датаНачала += new TimeSpan(2, 0, 0);
 			датаЗавершения += new TimeSpan(2, 0, 0);
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.reportTotalAsync(ключ, датаНачала, датаЗавершения);
 
@@ -844,7 +864,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -854,7 +874,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.getUnsoldPlacesAsync(ключ, (int) actionId);
                      
@@ -874,7 +894,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -884,7 +904,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetPOSSalesByDateExtendedAsync(ключ, fromDate, toDate);
 
@@ -907,7 +927,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -917,7 +937,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.getInvoiceAsync(ключ, orderID);
 
@@ -937,7 +957,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -947,7 +967,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.managerBillReportAsync(ключ);
 
@@ -967,7 +987,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -994,7 +1014,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ClearActionPlacesAsync(ключ, (int)IDМероприятия);
 
@@ -1014,7 +1034,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1026,7 +1046,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.changeBackgroundAsync(ключ, (int)IDМероприятия, bytes);
 
@@ -1046,7 +1066,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1058,7 +1078,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.EditPositionsAsync(ключ, places);
 
@@ -1078,7 +1098,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1090,7 +1110,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.AddSectionAsync(ключ, places);
 
@@ -1110,7 +1130,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1122,7 +1142,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.DeleteSectionAsync(ключ, places);
 
@@ -1142,7 +1162,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1154,7 +1174,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.EditSectionAsync(ключ, places);
 
@@ -1173,7 +1193,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1185,7 +1205,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.CopyEventAsync(ключ, newEvent, name, dateTime, hallName, address, imageUrl, ageRestriction, actionType, makeTemplate);
 
@@ -1204,7 +1224,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1216,7 +1236,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.CreateEventAsync(ключ, name, dateTime, hallName, address, imageUrl, ageRestriction, actionType);
 
@@ -1235,7 +1255,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1247,7 +1267,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.EditActionPropertiesAsync(ключ, actionId, name, hallName, address, dateTime, imageUrl, ageRestriction, actionType);
 
@@ -1266,7 +1286,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1278,7 +1298,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GWRefreshEventAsync(ключ, actionId);
 
@@ -1298,7 +1318,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1309,7 +1329,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetActionActiveAsync(ключ, IDМетроприятия, Активно);
 
@@ -1329,7 +1349,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1340,7 +1360,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetActionSchemeVersionAsync(ключ, IDМетроприятия, schemeVersion);
 
@@ -1360,7 +1380,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1474,7 +1494,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                 }
             }
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.EditActionExAsync(ключ,
                                                                      мероприятие.Id,
@@ -1506,7 +1526,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1517,7 +1537,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetCertificateValuesAsync(ключ);
 
@@ -1537,7 +1557,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1547,7 +1567,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.RemoveCertificateAsync(ключ, IDзаказа);
 
@@ -1567,7 +1587,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1578,7 +1598,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.OrderCertificate2Async(ключ, IDСтоимости, "", "", "", особаяЦена);
 
@@ -1598,7 +1618,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1609,7 +1629,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ApplyCertificateAsync(ключ, IDзаказа, кодСертификата);
 
@@ -1629,7 +1649,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1640,7 +1660,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ExtendCertificateAsync(ключ, certificateId, date);
 
@@ -1660,7 +1680,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1671,7 +1691,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetCertificates2Async(ключ, paid);
 
@@ -1691,7 +1711,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1701,7 +1721,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetCertificateOverviewAsync(ключ, code);
 
@@ -1721,7 +1741,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1732,7 +1752,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SendCertificateAsync(ключ, certificateId, email);
 
@@ -1752,7 +1772,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1762,7 +1782,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.CreateCertificatePdfAsync(ключ, certificateId);
 
@@ -1782,7 +1802,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1792,7 +1812,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.CancelCertificateAsync(ключ, certificateId);
 
@@ -1812,7 +1832,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1823,7 +1843,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.PayCertificateAsync(ключ, certificateId, pay);
 
@@ -1843,7 +1863,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1854,7 +1874,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetTicketsHistoryCompressedExV2Async(ключ, actionId, paid);
 
@@ -1898,7 +1918,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1909,7 +1929,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetAllTicketsHistoryCompressedExV2Async(ключ, paid);
 
@@ -1953,7 +1973,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -1962,7 +1982,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
 
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.CancelOrdersAsync(ключ, orders);
 
@@ -1982,7 +2002,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -1993,7 +2013,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.РазместитьЗаказExAsync(ключ,
                                                                           TicketServiceUtils.CreateOrderItems(заказ, мероприятие).ToArray(),
@@ -2022,7 +2042,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2033,7 +2053,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.payTicketAsync(ключ, неоплаченныйБилет.PlaceId,
                                                                   dataEntry?.type,
@@ -2059,7 +2079,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2070,7 +2090,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.setTicketCommentAsync(ключ, неоплаченныйБилет.PlaceId, комментарий);
 
@@ -2090,7 +2110,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2102,7 +2122,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.generateTicketPDFAsync(ключ, билет.PlaceId);
 
@@ -2122,7 +2142,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2134,7 +2154,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.reprintTicketPDFAsync(ключ, билет.PlaceId, reprintReason);
 
@@ -2154,7 +2174,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2165,7 +2185,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.ОтметитьПечатьБилетаAsync(ключ, неоплаченныйБилет.PlaceId);
 
@@ -2185,7 +2205,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2196,7 +2216,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.updateTicketSupplDataAsync(ключ, билет.PlaceId,
                                                                               dataEntry.type,
@@ -2222,7 +2242,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
         
@@ -2232,7 +2252,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
             
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.getTicketAsync(ключ, номерБилета);
 
@@ -2252,7 +2272,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2269,7 +2289,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             ServiceCoreSoapClient client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          OrderResult result = await client.РазместитьЗаказEx3Async(ключ,
                                                                                    TicketServiceUtils.
@@ -2304,7 +2324,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2315,7 +2335,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.cancelOrderAsync(ключ, TicketServiceUtils.CreateOrderItems(заказ, мероприятие).ToArray());
 
@@ -2334,7 +2354,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
         
@@ -2345,7 +2365,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.unpayTicketAsync(ключ, неоплаченныйБилет.PlaceId);
 
@@ -2365,7 +2385,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2378,7 +2398,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var orderNumbers = new[] {неоплаченныйБилет.ticketCode};
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.cancelOrderByOrderNumbersAsync(ключ, orderNumbers);
 
@@ -2398,7 +2418,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
         
@@ -2409,7 +2429,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.sendTicketAsync(ключ, неоплаченныйБилет.PlaceId, email);
 
@@ -2429,7 +2449,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2439,7 +2459,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
             
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.copyOrdersAsync(ключ, idFrom, idTo, orderNumber);
 
@@ -2459,7 +2479,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
 
@@ -2470,7 +2490,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.reprintOrderAsync(ключ, orderNumber, type);
 
@@ -2490,7 +2510,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                     .Start();
         }
         
@@ -2500,7 +2520,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             
             var client = CreateServiceClient();
 
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                 {
                     var result = await client.changePasswordAsync(ключ, newPassword);
 
@@ -2519,7 +2539,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                       onEnd();
                                                                   }
                                                               });
-                })
+                }, onError, onEnd))
                 .Start();
         }
 
@@ -2528,7 +2548,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
 
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.GetChildUsersAsync(ключ);
 
@@ -2548,7 +2568,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -2558,7 +2578,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
             
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.SetBookingLimitsAsync(ключ, childUserID, bookingLimit);
 
@@ -2578,7 +2598,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -2588,7 +2608,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
 
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.loginUserV2Async(ник, пароль);
 
@@ -2608,7 +2628,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
 
@@ -2617,7 +2637,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
             onBegin();
 
             var client = CreateServiceClient();
-            new Task(async () =>
+            new Task(() => Выполнить(async () =>
                      {
                          var result = await client.logoutAsync(ключ);
 
@@ -2637,7 +2657,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                            onEnd();
                                                                        }
                                                                    });
-                     })
+                     }, onError, onEnd))
                 .Start();
         }
     }
