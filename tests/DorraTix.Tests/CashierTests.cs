@@ -71,9 +71,11 @@ public class CashierTests
     public void BasketRemovesOneItemAndClearsAll()
     {
         OpenEvent("Щелкунчик");
-        foreach (var seat in FreeSeats(3))
+        var seats = FreeSeats(3);
+        foreach (var seat in seats)
             Screen.Mouse(seat.ToString());
         Assert.Equal(3, InBasket);
+        Assert.Equal(seats.Sum(s => s.Цена), Data.Instance.Заказ.Сумма);
         Screen.Pick("listBox", 0);
         Screen.Click("deleteSelectedButton");
         Screen.Click("ButtonYes");

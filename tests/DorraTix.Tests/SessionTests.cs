@@ -69,6 +69,10 @@ public class SessionTests
         SignIn("cashier2", "cashier22");
         Screen.Click("changePasswordButton");
         Screen.Type("Password", "newsecret1");
+        Screen.Type("PasswordConfirmation", "newsecret2");
+        Screen.Click("OKButton");
+        Assert.True(WaitFor(() => TopWindow == "MessageWindow" && Shows("Пароли не совпадают.")));
+        Screen.Click("ОК");
         Screen.Type("PasswordConfirmation", "newsecret1");
         Screen.Click("OKButton");
         Assert.True(WaitFor(() => TopWindow == "MessageWindow"));

@@ -117,7 +117,6 @@ namespace DorraTix.Controllers;
             {
                 _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ОплатаБезналCheckbox.Visibility = System.Windows.Visibility.Visible;
-                _cashierControl.XML.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
                 _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Visible;
@@ -128,7 +127,6 @@ namespace DorraTix.Controllers;
             {
                 _cashierControl.ПечатьНаклеекCheckbox.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ОплатаБезналCheckbox.Visibility = System.Windows.Visibility.Collapsed;
-                _cashierControl.XML.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ТипУчётаCheckbox.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;
                 _cashierControl.ПростойТекстовыйФайлCheckbox.Visibility = System.Windows.Visibility.Collapsed;
