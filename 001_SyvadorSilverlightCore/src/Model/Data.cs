@@ -172,14 +172,9 @@ namespace Syvador.Silverlight.Core.Model
                 {
                     if (ReferenceEquals(выбранное, ВыбранноеМероприятие))
                         Мероприятие = мероприятие;
-                    конец?.Invoke();
                 },
-                ex => System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(() =>
-                {
-                    Services.DI.Get<Services.IUiMessagesService>().DetailedError(ex);
-                    конец?.Invoke();
-                }),
-                начало ?? (() => { }), () => { });
+                Services.DI.Get<Services.IUiMessagesService>().DetailedError,
+                начало ?? (() => { }), конец ?? (() => { }));
         }
 
         public event Action ВыбранноеМероприятиеИзменено;

@@ -422,11 +422,11 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                         }
                         catch (Exception ex)
                         {
-                            onError(ex);
+                            Dispatcher.CurrentDispatcher.BeginInvoke(() => onError(ex));
                         }
                         finally
                         {
-                            onEnd();
+                            Dispatcher.CurrentDispatcher.BeginInvoke(onEnd);
                         }
                     }, onError, onEnd))
                     .Start();
