@@ -11,6 +11,13 @@ namespace Syvador.Silverlight.Core.Model
 
         public int id => Id;
 
+        /// <summary>A hall template (from ПолучитьВсеШаблоны) rather than an event.</summary>
+        public bool Шаблон { get; set; }
+
+        public System.Windows.Visibility NonTemplateVisibility => Шаблон ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
+
+        public string CreateTemplateText => Шаблон ? "Создать мероприятие" : "Создать шаблон";
+
         public DateTime Дата { get; set; }
 
         public string Название { get; set; }

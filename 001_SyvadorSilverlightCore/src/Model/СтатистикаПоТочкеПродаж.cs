@@ -6,11 +6,11 @@ namespace Syvador.Silverlight.Core.Model
 
         public decimal СуммаПродаж { get; set; }
 
-        public int КоличествоБилетов { get; set; }
+        public decimal КоличествоБилетов { get; set; }
 
         public decimal СуммаБрони { get; set; }
 
-        public int КоличествоБрони { get; set; }
+        public decimal КоличествоБрони { get; set; }
 
         public int СертификатовИспользованоШтук { get; set; }
 

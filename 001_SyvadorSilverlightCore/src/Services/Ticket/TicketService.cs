@@ -120,6 +120,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                           onSuccess(new List<МероприятиеКратко>(result.List.Select(procAction => new МероприятиеКратко
                                                                                                                                            {
                                                                                                                                                Action = procAction.actionRaw,
+                                                                                                                                               Шаблон = true,
                                                                                                                                                Id = (int) procAction.actionRaw.id,
                                                                                                                                                Дата = procAction.actionRaw.actionDate,
                                                                                                                                                Название = procAction.actionRaw.name,
