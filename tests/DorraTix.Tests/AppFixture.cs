@@ -65,6 +65,51 @@ public sealed class AppFixture
             Headless.Run(w.Close);
         Assert.True(WaitFor(() => TopWindow == "LoginWindow"));
     }
+
+    /// <summary>Signs in as a seller, books free seats of the event under a fresh comment, opens the
+    /// unpaid tickets and searches them by that comment; returns the comment.</summary>
+    public static string BookAndListUnpaid(string eventName, int seats)
+    {
+        SignIn("cashier", "cashier1");
+        Assert.True(WaitFor(() => TopWindow == null && Shows($"TextBlock \"{eventName}\"")));
+        Screen.Mouse(eventName);
+        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == eventName && !Data.Instance.IsLoading));
+        foreach (var seat in Headless.Run(() => Data.Instance.Мероприятие.Места.Where(м => м.Состояние == СостояниеМеста.Свободно).Take(seats).ToArray()))
+            Screen.Mouse(seat.ToString());
+        var comment = "звонок " + Guid.NewGuid().ToString("N")[..6];
+        Screen.Click("orderButton#2");
+        Screen.Type("editableTextBlock", comment);
+        Screen.Click("ButtonYes");
+        Assert.True(WaitFor(() => TopWindow == "TicketsWindow"));
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Screen.Click("lastOrdersButton");
+        Assert.True(WaitFor(() => TopWindow == "UnsoldTicketsWindow"));
+        Screen.Type("searchBox", comment);
+        return comment;
+    }
+
+    /// <summary>Runs the action with a stand-in xdg-open first on PATH (as a browser the user has);
+    /// waits for count addresses and returns those it was asked to open.</summary>
+    public static string[] Opened(int count, Action act)
+    {
+        var bin = Directory.CreateTempSubdirectory().FullName;
+        var log = Path.Combine(bin, "opened");
+        File.WriteAllText(Path.Combine(bin, "xdg-open"), $"#!/bin/sh\necho \"$1\" >> {log}\n");
+        File.SetUnixFileMode(Path.Combine(bin, "xdg-open"), UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+        try
+        {
+            act();
+            Assert.True(Headless.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length >= count, Screen.Timeout));
+            return File.ReadAllLines(log);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+    }
 }
 
 [CollectionDefinition("app")]

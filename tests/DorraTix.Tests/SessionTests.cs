@@ -90,21 +90,6 @@ public class SessionTests
     public void HelpLinkOpensThroughTheNavigator()
     {
         SignOut();
-        var bin = Directory.CreateTempSubdirectory().FullName;
-        var opened = Path.Combine(bin, "opened");
-        File.WriteAllText(Path.Combine(bin, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}\n");
-        File.SetUnixFileMode(Path.Combine(bin, "xdg-open"), (UnixFileMode)Convert.ToInt32("755", 8));
-        var path = Environment.GetEnvironmentVariable("PATH");
-        Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-        try
-        {
-            Screen.Click("Страница настройки");
-            Assert.True(WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).Length > 0));
-            Assert.Equal("https://app.example/dl/help/setup.html", File.ReadAllText(opened).Trim());
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("PATH", path);
-        }
+        Assert.Equal(["https://app.example/dl/help/setup.html"], Opened(1, () => Screen.Click("Страница настройки")));
     }
 }

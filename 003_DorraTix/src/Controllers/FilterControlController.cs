@@ -27,7 +27,7 @@ namespace DorraTix.Controllers
         {
             _view = view;
 
-            if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Администратор)
+            if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Администратор || Data.Instance.РольПользователя == РольПользователя.Директор)
             {
                 _view.EditSelectedButton.Visibility = Visibility.Visible;
                 _view.ClearPlacesButton.Visibility = Visibility.Visible;
@@ -250,7 +250,8 @@ namespace DorraTix.Controllers
                     selectedSection.Название = dialog.sectionNameBox.Text;
                     // Removing before adding keeps a single entry per section in EditedSections.
                     Data.Instance.EditedSections.Remove(selectedSection);
-                    Data.Instance.EditedSections.Add(selectedSection);
+                    if (selectedSection.Id > 0)
+                        Data.Instance.EditedSections.Add(selectedSection);
 
                     // запись в список отображаемых
                     var itemsOld = _view.SectionSelector.ItemsSource;
@@ -297,7 +298,8 @@ namespace DorraTix.Controllers
                         Section = Data.Instance.ВыбраннаяСекция
                     };
 
-                    Data.Instance.AddedRows.Add(addedRow);
+                    if (!Data.Instance.AddedSections.Contains(Data.Instance.ВыбраннаяСекция))
+                        Data.Instance.AddedRows.Add(addedRow);
                     ObservableCollection<Ряд> items = (ObservableCollection<Ряд>)_view.RowSelector.ItemsSource;
                     Data.Instance.ВыбраннаяСекция.Ряды.Add(addedRow);
                     items.Add(addedRow);
@@ -403,7 +405,8 @@ namespace DorraTix.Controllers
                     // Removing before adding keeps a single entry per row in EditedRows.
                     Data.Instance.EditedRows.Remove(selectedRow);
                     selectedRow.Section = Data.Instance.ВыбраннаяСекция;
-                    Data.Instance.EditedRows.Add(selectedRow);
+                    if (selectedRow.Id > 0)
+                        Data.Instance.EditedRows.Add(selectedRow);
 
                     // обновление списка всех отображаемых рядов
                     var itemsOld = _view.RowSelector.ItemsSource;
@@ -428,6 +431,8 @@ namespace DorraTix.Controllers
                         // section, row and price filter decides which prices are cleared.
                         foreach (var place in Data.Instance.Мероприятие.Места.Where(x => !x.IsDisabled))
                             place.Цена = decimal.Zero;
+                        DI.Get<TicketService>().ОчиститьСтоимостьМест(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, () => { },
+                            DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsSaving = true, () => Data.Instance.IsSaving = false);
                     });
 
         private async void LoadBackgroundButtonClick(IButtonBase obj)
@@ -437,12 +442,14 @@ namespace DorraTix.Controllers
             if (res != true)
                 return;
 
-            var bytes = File.ReadAllBytes(fileDialog.File.Name);
+            var bytes = File.ReadAllBytes(fileDialog.File.FullName);
             using var stream = new MemoryStream(bytes);
 
             var bitmap = new BitmapImage();
             bitmap.SetSource(stream);
             Data.Instance.Мероприятие.Зал.BackgroundImage = bitmap;
+            DI.Get<TicketService>().ChangeBackground(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, Convert.ToBase64String(bytes), () => { },
+                DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsSaving = true, () => Data.Instance.IsSaving = false);
         }
 
         private void FullSchemaButtonClick(IButtonBase button)
@@ -470,7 +477,7 @@ namespace DorraTix.Controllers
             {
                 // Staff pick every free place passing the section, row and price checks, whatever
                 // its price. An Id of 0 and a price of 0 mean no restriction.
-                if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Администратор)
+                if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Администратор || Data.Instance.РольПользователя == РольПользователя.Директор)
                 {
                     var пройденаПроверкаСекции = place.Секция.Id == Data.Instance.ВыбраннаяСекция.Id ||
                                                  Data.Instance.ВыбраннаяСекция.Id == 0;
@@ -805,10 +812,10 @@ namespace DorraTix.Controllers
         {
             if (Data.Instance.Мероприятие != null && Data.Instance.Мероприятие.Зал != null)
             {
-                // Бухгалтер and Кассир always see the add button. Other roles get it hidden. For
+                // Бухгалтер, Кассир and Директор always see the add button. Other roles get it hidden. For
                 // an inactive event, the selectors are disabled and the method returns early,
                 // leaving the filter untouched.
-                if (Data.Instance.РольПользователя == РольПользователя.Бухгалтер || Data.Instance.РольПользователя == РольПользователя.Кассир)
+                if (Data.Instance.РольПользователя == РольПользователя.Бухгалтер || Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Директор)
                     _view.AddSelectedButton.Visibility = Visibility.Visible;
                 else
                 {
@@ -823,7 +830,7 @@ namespace DorraTix.Controllers
                     _view.AddSelectedButton.Visibility = Visibility.Collapsed;
                 }
 
-                if (Data.Instance.РольПользователя == РольПользователя.Кассир)
+                if (Data.Instance.РольПользователя == РольПользователя.Кассир || Data.Instance.РольПользователя == РольПользователя.Директор)
                     _view.AddSelectedButton.Content = "Выбрать места";
                 else
                     _view.AddSelectedButton.Content = Data.Instance.Мероприятие.NoBookingFromApp ? "Купить выбранные" : "Заказать выбранные";

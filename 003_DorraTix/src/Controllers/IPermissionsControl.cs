@@ -18,5 +18,6 @@ namespace DorraTix.Controllers
 
         event Action<ИнформацияОРазрешенииНаПродажуИЦенах> AllowSales;
         event Action<ИнформацияОРазрешенииНаПродажуИЦенах> DisallowSales;
+        event EventHandler Closed;
     }
 }

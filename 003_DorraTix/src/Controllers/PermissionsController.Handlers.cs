@@ -14,6 +14,7 @@ namespace DorraTix.Controllers
             _view.AllowSales += разрешение => РазрешениеНаПродажи(разрешение, true);
             _view.DisallowSales += разрешение => РазрешениеНаПродажи(разрешение, false);
             Data.Instance.ВыбранноеМероприятиеИзменено += DataМероприятиеИзменено;
+            _view.Closed += (_, _) => Data.Instance.ВыбранноеМероприятиеИзменено -= DataМероприятиеИзменено;
 
             DI.Get<TicketService>().ПолучитьВсеМероприятия(Data.Instance.Ключ, true, UpdatePermissions, ShowError, StartLoading, StopLoading);
         }

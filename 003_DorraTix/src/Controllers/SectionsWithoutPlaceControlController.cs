@@ -21,10 +21,11 @@ namespace DorraTix.Controllers
         {
             _view = view;
 
-            // Viewer and SchemeEditor lose the order button and get the edit buttons. Other roles
+            // Viewer, SchemeEditor and Директор (who edits halls) lose the order button and get the edit buttons. Other roles
             // keep whatever visibility the view sets.
             if ((Data.Instance.РольПользователя ?? РольПользователя.Неизвестно) == РольПользователя.Viewer
-                || (Data.Instance.РольПользователя ?? РольПользователя.Неизвестно) == РольПользователя.SchemeEditor)
+                || (Data.Instance.РольПользователя ?? РольПользователя.Неизвестно) == РольПользователя.SchemeEditor
+                || (Data.Instance.РольПользователя ?? РольПользователя.Неизвестно) == РольПользователя.Директор)
             {
                 _view.OrderButton.Visibility = Visibility.Collapsed;
                 _view.AddButton.Visibility = Visibility.Visible;

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using OpenSilver.Controls;
 using ServiceReference1;
 using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
@@ -117,6 +119,23 @@ namespace DorraTix.UI
                         w.textBoxAddress.Text, w.textBoxImageURL.Text, ценз, тип, ShowError, StartLoading, end);
             };
             w.Show();
+        }
+
+        /// <summary>
+        /// Uploads sales barcodes of the row's event, made by the point of sale the user names: a text
+        /// file with one barcode per line (a CSV line gives its first field).
+        /// </summary>
+        private async void UploadBarcodesClick(object sender, RoutedEventArgs e)
+        {
+            var action = ActionOf(sender);
+            var ofd = new OpenFileDialog { Filter = "Текстовые файлы|*.txt;*.csv" };
+            if (await ofd.ShowDialogAsync() != true)
+                return;
+
+            var коды = File.ReadAllLines(ofd.File.FullName).Select(x => x.Split(';', ',')[0].Trim()).Where(x => x.Length > 0)
+                .Select(x => new BarCodeStruct { barCode = x }).ToList();
+            DI.Get<IUiQuestionService>().Prompt("Точка продаж:", точка =>
+                Service.updateActionBarcodes(Data.Instance.Ключ, action.Id, точка, коды, DI.Get<IUiMessagesService>().Information, ShowError, StartLoading, StopLoading));
         }
 
         private void GatewayRefreshClick(object sender, RoutedEventArgs e) =>

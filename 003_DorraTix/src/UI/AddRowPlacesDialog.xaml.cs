@@ -27,8 +27,6 @@ public partial class AddRowPlacesDialog : ChildWindow
 
     private void OKButton_Click(object sender, RoutedEventArgs e)
     {
-        DialogResult = false;
-
         try
         {
             // The count must convert to an integer. If conversion fails, a message is shown and

@@ -207,7 +207,7 @@ namespace DorraTix.UI
             {
                 Ok = (from, to) =>
                 {
-                    OnTotalReport(false, from.Date, to.Date, true);
+                    OnTotalReport(true, from.Date, to.Date, true);
                 }
             };
 

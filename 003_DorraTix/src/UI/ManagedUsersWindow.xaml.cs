@@ -48,15 +48,7 @@ namespace DorraTix.UI
       }
 
       var w = new LimitEntryWindow(bookLimit);
-      w.Ok = limit =>
-      {
-        Data.Instance.IsLoading = true;
-        userInfo.serverInfo.BookLimit = limit;
-        userInfo.notifyUpdateServerInfo();
-
-        Data.Instance.IsLoading = false;
-        IsEnabled = true;
-      };
+      w.Ok = limit => УстановитьЛимит(userInfo, limit);
       w.Show();
     }
 

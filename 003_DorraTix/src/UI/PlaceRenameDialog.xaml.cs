@@ -48,6 +48,7 @@ namespace DorraTix.UI
                 DialogResult = true;
                 return;
             }
+            normalPlace.Номер = textBoxName.Text;
             Data.Instance.ОтредактированныеМеста.Add(place);
             DialogResult = true;
         }

@@ -141,7 +141,7 @@ public partial class SchemeEditControl : ISchemeEditControl
             место.Ряд = new Ряд();
             место.Номер = point.index.ToString();
             place.DataContext = место;
-            место.Center = new Point(point.x, point.y);
+            место.Center = new Point(point.x + 6, point.y + 6);
             место.IsCornerPoint = true;
             место.Состояние = СостояниеМеста.Свободно;
 

@@ -69,6 +69,7 @@ namespace DorraTix.UI
             }
             else
                 Data.Instance.ОтредактированныеМеста.Add(editedPlace);
+            orderItem.Место.SubplaceCount = count;
 
             this.DialogResult = true;
         }
