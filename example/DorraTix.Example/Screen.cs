@@ -60,6 +60,7 @@ public static class Screen
             RichTextBox r => $"\"{r.Selection.Text}\"",
             CheckBox c => $"\"{Caption(c.Content)}\" [{(c.IsChecked == true ? "x" : " ")}]",
             ButtonBase b => $"\"{Caption(b.Content)}\"",
+            Label l => $"\"{Caption(l.Content)}\"",
             Selector s => $"#{s.SelectedIndex} of {string.Join(" | ", Items(s))}",
             ItemsControl i => $"{i.Items.Count} items",
             _ => ""

@@ -19,7 +19,7 @@ namespace Syvador.Silverlight.Core.Services
 
                     var responseBytes = await client.GetByteArrayAsync(new Uri(uri));
 
-                    var filename = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\" + Path.GetFileName(uri);
+                    var filename = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + Path.DirectorySeparatorChar + Path.GetFileName(uri);
                     await File.WriteAllBytesAsync(filename, responseBytes);
 
                     try
@@ -69,7 +69,7 @@ namespace Syvador.Silverlight.Core.Services
                                             filename = customFilename + Path.GetExtension(uri);
 
                                         // Полный путь для сохранения файла
-                                        var folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + "\\";
+                                        var folder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + Path.DirectorySeparatorChar;
                                         var basePath = Path.GetFullPath(folder);
                                         var fullPath = Path.GetFullPath(folder + filename);
 
