@@ -10,6 +10,7 @@ public class DirectorReportsTests
 {
     [Theory]
     [InlineData("За сегодня", false)]
+    [InlineData("За неделю", false)]
     [InlineData("За месяц", false)]
     [InlineData("За период...", true)]
     public void DashboardLinkFillsTheBookingTotalsByEventAndByPointOfSale(string link, bool period)
