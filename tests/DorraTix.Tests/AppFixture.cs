@@ -66,15 +66,30 @@ public sealed class AppFixture
         Assert.True(WaitFor(() => TopWindow == "LoginWindow"));
     }
 
+    /// <summary>Signs in (as a seller unless told otherwise) and picks the event's tile.</summary>
+    public static void OpenEvent(string name, string user = "cashier", string password = "cashier1")
+    {
+        SignIn(user, password);
+        Assert.True(WaitFor(() => TopWindow == null && Shows($"TextBlock \"{name}\"")));
+        PickEvent(name);
+    }
+
+    /// <summary>Picks the event's tile on the event list and waits for its plan.</summary>
+    public static void PickEvent(string name)
+    {
+        Screen.Mouse(name);
+        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == name && !Data.Instance.IsLoading));
+    }
+
+    public static Место[] FreeSeats(int count) => Headless.Run(() =>
+        Data.Instance.Мероприятие.Места.Where(м => м.Состояние == СостояниеМеста.Свободно).Take(count).ToArray());
+
     /// <summary>Signs in as a seller, books free seats of the event under a fresh comment, opens the
     /// unpaid tickets and searches them by that comment; returns the comment.</summary>
     public static string BookAndListUnpaid(string eventName, int seats)
     {
-        SignIn("cashier", "cashier1");
-        Assert.True(WaitFor(() => TopWindow == null && Shows($"TextBlock \"{eventName}\"")));
-        Screen.Mouse(eventName);
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == eventName && !Data.Instance.IsLoading));
-        foreach (var seat in Headless.Run(() => Data.Instance.Мероприятие.Места.Where(м => м.Состояние == СостояниеМеста.Свободно).Take(seats).ToArray()))
+        OpenEvent(eventName);
+        foreach (var seat in FreeSeats(seats))
             Screen.Mouse(seat.ToString());
         var comment = "звонок " + Guid.NewGuid().ToString("N")[..6];
         Screen.Click("orderButton#2");
@@ -87,6 +102,18 @@ public sealed class AppFixture
         Assert.True(WaitFor(() => TopWindow == "UnsoldTicketsWindow"));
         Screen.Type("searchBox", comment);
         return comment;
+    }
+
+    /// <summary>Fills the open personal-data window (surname, name, document series and number) and
+    /// confirms it.</summary>
+    public static void EnterPersonalData(string surname, string name, string series, string number)
+    {
+        Screen.Type("field1textbox", surname);
+        Screen.Type("field2textbox", name);
+        Screen.Type("field4textbox", series);
+        Screen.Type("field5textbox", number);
+        Screen.Pick("actionSelector", 0);
+        Screen.Click("okButton");
     }
 
     /// <summary>Runs the action with a stand-in xdg-open first on PATH (as a browser the user has);

@@ -11,18 +11,6 @@ namespace DorraTix.Tests;
 [Collection("app")]
 public class CashierTests
 {
-    /// <summary>Signs in as a seller and picks the event's tile.</summary>
-    static void OpenEvent(string name, string user = "cashier", string password = "cashier1")
-    {
-        SignIn(user, password);
-        Assert.True(WaitFor(() => TopWindow == null && Shows($"TextBlock \"{name}\"")));
-        Screen.Mouse(name);
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == name && !Data.Instance.IsLoading));
-    }
-
-    static Место[] FreeSeats(int count) => Headless.Run(() =>
-        Data.Instance.Мероприятие.Места.Where(м => м.Состояние == СостояниеМеста.Свободно).Take(count).ToArray());
-
     static int InBasket => Headless.Run(() => Data.Instance.Заказ.OrderItems.Count);
 
     [Fact]

@@ -16,10 +16,7 @@ public class CertificatesTests
     /// <summary>Signs in as a seller, opens an event and orders a certificate of a custom amount.</summary>
     static void OrderCustom(string amount)
     {
-        SignIn("cashier", "cashier1");
-        Assert.True(WaitFor(() => TopWindow == null && Shows("TextBlock \"Щелкунчик\"")));
-        Screen.Mouse("Щелкунчик");
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == "Щелкунчик" && !Data.Instance.IsLoading));
+        OpenEvent("Щелкунчик");
         Screen.Click("createCertificateButton");
         Assert.True(WaitFor(() => TopWindow == "CreateCertificateWindow" && Shows("\"Произвольная стоимость\"")));
         Screen.Pick("certificateSelector", 3);

@@ -21,7 +21,7 @@ public class DirectorToolsTests
         Assert.True(WaitFor(() => TopWindow == null));
     }
 
-    static void PickEvent(string combo, string name) => Screen.Pick(combo,
+    static void ChooseEvent(string combo, string name) => Screen.Pick(combo,
         Headless.Run(() => Screen.Find<ComboBox>(combo).Items.Cast<МероприятиеКратко>().ToList().FindIndex(м => м.Название == name)));
 
     static server::ServiceCore.Мероприятие Event(string name) => Server.Мероприятия.First(м => м.Название == name);
@@ -34,7 +34,7 @@ public class DirectorToolsTests
         SignInAs("director", "director1");
         Screen.Click("Допуск к продаже");
         Assert.True(WaitFor(() => Headless.Run(() => Screen.Find<ComboBox>("actionSelector").Items.Count) > 0));
-        PickEvent("actionSelector", "Джазовый вечер");
+        ChooseEvent("actionSelector", "Джазовый вечер");
         Assert.True(WaitFor(() => Shows("itemsControl ItemsControl 4 items")));
         Screen.Click("Запретить#4");
         Assert.True(WaitFor(() => Event("Джазовый вечер").ЗапрещеноТочкам.Contains(4) && Shows("Button \"Запретить\" (disabled)")));
@@ -47,8 +47,7 @@ public class DirectorToolsTests
         Assert.Equal([1000m], Event("Джазовый вечер").ЗапрещённыеЦены[4]);
 
         SignInAs("cashier", "cashier1");
-        Screen.Mouse("Щелкунчик");
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == "Щелкунчик" && !Data.Instance.IsLoading));
+        PickEvent("Щелкунчик");
         Assert.Null(TopWindow);
     }
 
@@ -75,8 +74,8 @@ public class DirectorToolsTests
         SignInAs("director", "director1");
         Screen.Click("Скопировать заказ");
         Assert.True(WaitFor(() => Headless.Run(() => Screen.Find<ComboBox>("actionSelectorTo").Items.Count) > 0));
-        PickEvent("actionSelectorFrom", "Щелкунчик");
-        PickEvent("actionSelectorTo", "Джазовый вечер");
+        ChooseEvent("actionSelectorFrom", "Щелкунчик");
+        ChooseEvent("actionSelectorTo", "Джазовый вечер");
         Screen.Type("OrderNumber", order.Номер);
         var opened = Opened(1, () => Screen.Click("OKButton"));
         var copy = Server.Заказы.Last();

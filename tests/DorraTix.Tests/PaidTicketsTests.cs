@@ -34,8 +34,7 @@ public class PaidTicketsTests
     {
         Screen.Click("К списку мероприятий!");
         Assert.True(WaitFor(() => Shows("actionsWindow ActionsWindow") && Shows($"TextBlock \"{name}\"")));
-        Screen.Mouse(name);
-        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == name && !Data.Instance.IsLoading));
+        PickEvent(name);
     }
 
     [Fact]
@@ -92,12 +91,7 @@ public class PaidTicketsTests
         Screen.Click("Штрих-код ⎘");
         Assert.Equal(ticket.Штрихкод, Clipboard.Text);
         Screen.Click("Изменить данные покупателя");
-        Screen.Type("field1textbox", "Петров");
-        Screen.Type("field2textbox", "Пётр");
-        Screen.Type("field4textbox", "4501");
-        Screen.Type("field5textbox", "654321");
-        Screen.Pick("actionSelector", 0);
-        Screen.Click("okButton");
+        EnterPersonalData("Петров", "Пётр", "4501", "654321");
         Assert.True(WaitFor(() => ticket.ДанныеПокупателя?[0] == "Петров"));
         Screen.Click("Комментарий к билету");
         Screen.Type("commentTextBox", "VIP гость");

@@ -110,12 +110,7 @@ public class UnsoldTicketsTests
         Assert.True(WaitFor(() => TopWindow == "ChildWindow" && Shows("сначала введите данные посетителя")));
         Screen.Click("closeButton");
         Screen.Click("Посетитель 🗎");
-        Screen.Type("field1textbox", "Иванов");
-        Screen.Type("field2textbox", "Иван");
-        Screen.Type("field4textbox", "4500");
-        Screen.Type("field5textbox", "123456");
-        Screen.Pick("actionSelector", 0);
-        Screen.Click("okButton");
+        EnterPersonalData("Иванов", "Иван", "4500", "123456");
         Assert.True(WaitFor(() => ticket.ДанныеПокупателя?[0] == "Иванов"));
         Screen.Click("Оплатить");
         Screen.Click("ButtonYes");
