@@ -23,6 +23,9 @@ public sealed class AppFixture
         Server = server::ServiceCore.ServiceCoreServer.Start().Services.GetService(typeof(server::ServiceCore.Состояние)) as server::ServiceCore.Состояние;
         var storage = Path.Combine(Path.GetTempPath(), "dorratix-tests-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("DORRATIX_STORAGE", storage);
+        // The app saves tickets into the user's Documents folder: a fresh home holds one.
+        Environment.SetEnvironmentVariable("HOME", storage);
+        Directory.CreateDirectory(Path.Combine(storage, "Documents"));
         IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"] = SavedUser;
         IsolatedStorageSettings.ApplicationSettings.Save();
         Screen.Start();
@@ -34,6 +37,8 @@ public sealed class AppFixture
 
     /// <summary>The text screen right after the start.</summary>
     public static string StartScreen { get; private set; }
+
+    public static string Documents => Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
 
     public static bool WaitFor(Func<bool> condition) => Headless.WaitFor(condition, Screen.Timeout);
 

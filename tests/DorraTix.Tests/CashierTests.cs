@@ -51,8 +51,14 @@ public class CashierTests
         Assert.Equal(СостояниеМеста.Свободно, seat.Состояние);
 
         Headless.Run(() => seat.Состояние = СостояниеМеста.Занято);
+        bool ShownFree() => !Data.Instance.IsLoading && Data.Instance.Мероприятие.Места.Single(м => м.Id == seat.Id).Состояние == СостояниеМеста.Свободно;
         Screen.Click("refreshButton");
-        Assert.True(WaitFor(() => !Data.Instance.IsLoading && Data.Instance.Мероприятие.Места.Single(м => м.Id == seat.Id).Состояние == СостояниеМеста.Свободно));
+        Assert.True(WaitFor(ShownFree));
+        Screen.Mouse(seat.ToString());
+        Screen.Click("refreshButton");
+        Assert.True(WaitFor(ShownFree));
+        Screen.Mouse(seat.ToString());
+        Assert.Equal(1, InBasket);
     }
 
     [Fact]
@@ -96,6 +102,8 @@ public class CashierTests
     public void FilterDimsOtherSectionsAndAddsOnlyFreeMatchingSeats()
     {
         OpenEvent("Щелкунчик");
+        Screen.Pick("sectionSelector", 1);
+        Screen.Pick("rowSelector", 1);
         Screen.Pick("sectionSelector", 3);
         Assert.True(WaitFor(() => Data.Instance.Мероприятие.Места.All(м => м.IsDisabled == (м.Секция.Название != "Партер"))));
         var expected = Headless.Run(() => Data.Instance.Мероприятие.Места.Count(м => !м.IsDisabled && м.Состояние == СостояниеМеста.Свободно));
@@ -148,7 +156,12 @@ public class CashierTests
         Assert.Equal(1, Server.Билеты.Last().Учёт);
         Screen.Click("Начать новый заказ");
         Screen.Click("ButtonYes");
-        Screen.Click("checkBoxТекстовыйФайл");
+        Screen.Click("checkBoxXML");
+        Book(1);
+        Assert.EndsWith(".xml", Data.Instance.ПринятыйЗаказ.Билеты.Single().Uri.ToString());
+        Screen.Click("Начать новый заказ");
+        Screen.Click("ButtonYes");
+        Screen.Click("checkBoxXML");
         Screen.Click("checkBoxВнеУчёта");
     }
 

@@ -45,6 +45,12 @@ public class DirectorToolsTests
         Screen.Click("Сохранить разрешения цен");
         Assert.True(WaitFor(() => TopWindow == "MessageWindow"));
         Assert.Equal([1000m], Event("Джазовый вечер").ЗапрещённыеЦены[4]);
+        Screen.Click("ОК");
+        Screen.Click("Закрыть");
+        Screen.Click("Допуск к продаже");
+        Assert.True(WaitFor(() => Headless.Run(() => Screen.Find<ComboBox>("actionSelector").Items.Count) > 0));
+        ChooseEvent("actionSelector", "Джазовый вечер");
+        Assert.True(WaitFor(() => Shows("itemsControl ItemsControl 4 items")));
 
         SignInAs("cashier", "cashier1");
         PickEvent("Щелкунчик");

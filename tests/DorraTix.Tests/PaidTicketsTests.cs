@@ -71,6 +71,9 @@ public class PaidTicketsTests
         Screen.Click("Отменить оплату");
         Screen.Click("ButtonYes");
         Assert.True(WaitFor(() => !ticket.Оплачен && Shows("itemsControl ItemsControl 0 items")));
+        Screen.Type("searchBox", "");
+        Screen.Type("searchBox", ticket.Комментарий);
+        Assert.True(WaitFor(() => Shows("itemsControl ItemsControl 0 items")));
     }
 
     [Fact]
@@ -84,10 +87,10 @@ public class PaidTicketsTests
         Screen.Click("ОК");
         Screen.Click("Распечатать заказ");
         Assert.True(WaitFor(() => Headless.LastNavigated?.ToString().EndsWith($"order-{ticket.Заказ}.pdf") == true));
-        var before = System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "quaritix Билет *.pdf");
+        var before = System.IO.Directory.GetFiles(Documents, "quaritix Билет *.pdf");
         Screen.Click("Распечатать");
         Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "ETicketsWindow"));
-        System.IO.File.Delete(Assert.Single(System.IO.Directory.GetFiles(System.IO.Path.GetTempPath(), "quaritix Билет *.pdf").Except(before)));
+        System.IO.File.Delete(Assert.Single(System.IO.Directory.GetFiles(Documents, "quaritix Билет *.pdf").Except(before)));
         Screen.Click("Штрих-код ⎘");
         Assert.Equal(ticket.Штрихкод, Clipboard.Text);
         Screen.Click("Изменить данные покупателя");

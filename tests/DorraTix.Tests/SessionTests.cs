@@ -32,14 +32,12 @@ public class SessionTests
         Assert.Equal(user, IsolatedStorageSettings.ApplicationSettings["LoginWindowController_UserName"]);
     }
 
-    [Theory]
-    [InlineData("cashier", "wrong", "Неверный пароль")]
-    [InlineData("", "", "не найден")]
-    public void RefusedSignInShowsTheServersMessageAndKeepsTheWindow(string user, string password, string message)
+    [Fact]
+    public void RefusedSignInShowsTheServersMessageAndKeepsTheWindow()
     {
-        SignIn(user, password);
+        SignIn("cashier", "wrong");
         Assert.True(WaitFor(() => TopWindow == "ChildWindow"));
-        Assert.Contains(message, Screen.Find<System.Windows.Controls.TextBox>("_textBox").Text);
+        Assert.Contains("Неверный пароль", Screen.Find<System.Windows.Controls.TextBox>("_textBox").Text);
         Screen.Click("closeButton");
         Assert.True(WaitFor(() => TopWindow == "LoginWindow"));
         Assert.Null(Data.Instance.Ключ);

@@ -52,6 +52,9 @@ public class UnsoldTicketsTests
         Screen.Click("Отменить");
         Screen.Click("ButtonYes");
         Assert.True(WaitFor(() => Shows("Всего неоплаченных билетов: 0")));
+        Screen.Type("searchBox", "");
+        Screen.Type("searchBox", comment);
+        Assert.True(WaitFor(() => Shows("Всего неоплаченных билетов: 0")));
         Assert.Equal(1, tickets.Count(б => б.Оплачен && !б.Удалён));
         Assert.Equal(1, tickets.Count(б => б.Удалён && !б.Оплачен));
     }
@@ -60,7 +63,7 @@ public class UnsoldTicketsTests
     public void PrintFetchesTheTicketAndMarksItAndASecondPrintAsksAReasonToReprint()
     {
         var ticket = Tickets(BookAndListUnpaid("Щелкунчик", 1))[0];
-        string[] Fetched() => Directory.GetFiles(Path.GetTempPath(), "quaritix Билет *.pdf");
+        string[] Fetched() => Directory.GetFiles(Documents, "quaritix Билет *.pdf");
         var before = Fetched();
         Screen.Click("Распечатать");
         Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "UnsoldTicketsWindow"));

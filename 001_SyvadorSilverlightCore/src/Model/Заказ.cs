@@ -31,7 +31,7 @@ namespace Syvador.Silverlight.Core.Model
         {
             if (item is ЗаказСМестом сМестом)
             {
-                if (OrderItems.OfType<ЗаказСМестом>().Any(x => ReferenceEquals(x.Место, сМестом.Место)))
+                if (OrderItems.OfType<ЗаказСМестом>().Any(x => x.Место.Id == сМестом.Место.Id))
                     return;
 
                 сМестом.Место.Состояние = СостояниеМеста.Выбрано;

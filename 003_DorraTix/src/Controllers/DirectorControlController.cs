@@ -88,6 +88,10 @@ namespace DorraTix.Controllers
 						_directorControl.SalePointsSumTextBox.DataContext = null;
 						_directorControl.TicketsCountPOSTextBox.DataContext = null;
 						_directorControl.SalePointsSeries.DataContext = null;
+						_directorControl.OrderedCountTextBox.DataContext = null;
+						_directorControl.OrderedSumTextBox.DataContext = null;
+						_directorControl.POSOrderedCount.DataContext = null;
+						_directorControl.POSOrderedSum.DataContext = null;
                     }
                 };
         }

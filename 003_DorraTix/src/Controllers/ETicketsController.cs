@@ -32,7 +32,7 @@ namespace DorraTix.Controllers
 				DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
 		private IETicketsControl _eTicketsControl;
-		private IEnumerable<ИнформацияОБилете> _оплаченныеБилеты;
+		private List<ИнформацияОБилете> _оплаченныеБилеты;
 
 		private static IETicketsControl ShowPaidTickets()
 		{
@@ -102,6 +102,7 @@ namespace DorraTix.Controllers
 						// passed back through the Tickets setter.
 						var ticketsPaied = _eTicketsControl.Tickets;
 						ticketsPaied.Remove(билет);
+						_оплаченныеБилеты.Remove(билет);
 						_eTicketsControl.Tickets = ticketsPaied;
 					},
 					DI.Get<IUiMessagesService>().DetailedError,

@@ -544,11 +544,15 @@ namespace DorraTix.Controllers
             }
             var selectedSection = (sender as ComboBox).SelectedItem as Секция;
             Data.Instance.ВыбраннаяСекция = selectedSection;
+            Data.Instance.ВыбранныйРяд = null;
             _фильтр.Секция = selectedSection;
             _view.EditSectionButton.IsEnabled = false;
             _view.EditSectionCornersButton.IsEnabled = false;
             _view.RemoveSectionCornersButton.IsEnabled = false;
             _view.DeleteSectionButton.IsEnabled = false;
+            _view.DeleteRowButton.IsEnabled = false;
+            _view.EditRowButton.IsEnabled = false;
+            _view.AddRowPlacesButton.IsEnabled = false;
             // Null arrives when ItemsSource is cleared, so the row list is emptied and no filter
             // runs.
             if (selectedSection == null)

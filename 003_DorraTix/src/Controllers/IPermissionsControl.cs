@@ -18,6 +18,5 @@ namespace DorraTix.Controllers
 
         event Action<ИнформацияОРазрешенииНаПродажуИЦенах> AllowSales;
         event Action<ИнформацияОРазрешенииНаПродажуИЦенах> DisallowSales;
-        event EventHandler Closed;
     }
 }

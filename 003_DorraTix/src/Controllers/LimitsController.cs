@@ -26,8 +26,7 @@ public partial class LimitsController
 
     void EnableLimit(ИнформацияООграниченииБрони ограничение)
     {
-        // A limit with no section or row passes null for that argument; the section is sent by the
-        // ID reached through the subsection.
+        // The limit is set for the row's point of sale.
         var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(данные: this, касса: ограничение.posID, колво: количество) };
         v.Show();
     }

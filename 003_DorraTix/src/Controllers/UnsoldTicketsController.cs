@@ -109,6 +109,7 @@ namespace DorraTix.Controllers
                 {
                     var tickets = _unsoldTicketsControl!.Tickets;
                     tickets.Remove(билет);
+                    _неоплаченныеБилеты!.Remove(билет);
                     _unsoldTicketsControl.Tickets = tickets;
                 },
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
@@ -137,6 +138,7 @@ namespace DorraTix.Controllers
                         {
                             var tickets = _unsoldTicketsControl!.Tickets;
                             tickets.Remove(билет);
+                            _неоплаченныеБилеты!.Remove(билет);
                             // Reassigns Tickets so the change goes through the property setter,
                             // not only through the list the getter returned.
                             _unsoldTicketsControl.Tickets = tickets;

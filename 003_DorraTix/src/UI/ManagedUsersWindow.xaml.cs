@@ -35,8 +35,8 @@ namespace DorraTix.UI
     }
 
     /// <summary>
-    /// Opens the limit entry window for one user. The confirmed limit is written straight into that
-    /// user's server info, and a change notification is raised for it.
+    /// Opens the limit entry window for one user. The confirmed limit is saved on the server first,
+    /// then written into that user's server info, and a change notification is raised for it.
     /// </summary>
     private void ShowLimitsEntry(ИнформацияОПользователе userInfo)
     {

@@ -52,27 +52,28 @@ namespace DorraTix.UI
                         try
                         {
                             // A new Guid in each name keeps repeated prints from overwriting each
-                            // other in the temp folder.
-                            var fileName = Path.Combine(Path.GetTempPath(), "quaritix Билет " + Guid.NewGuid().ToString() + ".pdf");
+                            // other in the Documents folder.
+                            var fileName = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments),
+                                "quaritix Билет " + Guid.NewGuid().ToString() + ".pdf");
                             File.WriteAllBytes(fileName, bytes);
                             // Marking as printed is requested before printing starts; all four
                             // callbacks are empty, so its outcome is ignored.
                             if (Data.Instance.Билет != null)
-                            DI.Get<TicketService>().ПометитьРаспечатанным(
-                                Data.Instance.Ключ,
-                                Data.Instance.Билет,
-                                () =>
-                                {
-                                },
-                                error =>
-                                {
-                                },
-                                () =>
-                                {
-                                },
-                                () =>
-                                {
-                                });
+                                DI.Get<TicketService>().ПометитьРаспечатанным(
+                                    Data.Instance.Ключ,
+                                    Data.Instance.Билет,
+                                    () =>
+                                    {
+                                    },
+                                    error =>
+                                    {
+                                    },
+                                    () =>
+                                    {
+                                    },
+                                    () =>
+                                    {
+                                    });
                             Dispatcher.BeginInvoke(ProgressPrinting);
                             Process.Start(@"c:\Program Files\Adobe\Acrobat DC\Acrobat\Acrobat.exe",
                                 @"/n /s /t /h """ + fileName + @"""");
