@@ -125,38 +125,39 @@ namespace ServiceCore
                         throw new Ошибка(4, $"В секции «{блок.Название}» есть билеты, удалить её нельзя");
                 }
 
-                foreach (var x in r.addedSections ?? [])
-                    м.Секции.Add(new Секция { Id = с.НовыйId(), Название = x.name?.Trim() });
-                foreach (var x in r.addedRows ?? [])
+                // Everything the request names is found before anything changes, so a refused save
+                // changes nothing.
+                var новыеСекции = (r.addedSections ?? []).Select(x => new Секция { Id = с.НовыйId(), Название = x.name?.Trim() }).ToList();
+                var секции = м.Секции.Concat(новыеСекции).ToList();
+                var новыеРяды = (r.addedRows ?? []).Select(x => (Секция: секции.LastOrDefault(s => s.Название == x.sectionName?.Trim())
+                    ?? throw new Ошибка(4, $"Секция «{x.sectionName}» не найдена"), Ряд: new Ряд { Id = с.НовыйId(), Название = x.name?.Trim(), Мест = x.value })).ToList();
+                var правкиСекций = (r.editedSections ?? []).Select(x => (x, м.Секции.FirstOrDefault(s => s.Id == x.id) ?? throw new Ошибка(4, $"Секция {x.id} не найдена"))).ToList();
+                var правкиРядов = (r.editedRows ?? []).Select(x => (x, м.Секции.SelectMany(s => s.Ряды).FirstOrDefault(s => s.Id == x.id) ?? throw new Ошибка(4, $"Ряд {x.id} не найден"))).ToList();
+                var новыеМеста = (r.addedPlaces ?? []).Select(x =>
                 {
-                    var секция = м.Секции.LastOrDefault(s => s.Название == x.sectionName?.Trim()) ?? throw new Ошибка(4, $"Секция «{x.sectionName}» не найдена");
-                    секция.Ряды.Add(new Ряд { Id = с.НовыйId(), Название = x.name?.Trim(), Мест = x.value });
-                }
-
-                foreach (var x in r.editedSections ?? [])
-                    (м.Секции.FirstOrDefault(s => s.Id == x.id) ?? throw new Ошибка(4, $"Секция {x.id} не найдена")).Название = x.name?.Trim();
-                foreach (var x in r.editedRows ?? [])
-                {
-                    var ряд = м.Секции.SelectMany(s => s.Ряды).FirstOrDefault(s => s.Id == x.id) ?? throw new Ошибка(4, $"Ряд {x.id} не найден");
-                    (ряд.Название, ряд.Мест) = (x.name?.Trim(), x.value);
-                }
-
-                foreach (var x in r.addedPlaces ?? [])
-                {
-                    var секция = м.Секции.FirstOrDefault(s => s.Id == x.sectionID && x.sectionID > 0) ?? м.Секции.LastOrDefault(s => s.Название == x.sectionName)
+                    var секция = секции.FirstOrDefault(s => s.Id == x.sectionID && x.sectionID > 0) ?? секции.LastOrDefault(s => s.Название == x.sectionName)
                         ?? throw new Ошибка(4, $"Секция «{x.sectionName}» не найдена");
-                    var ряд = секция.Ряды.FirstOrDefault(s => s.Id == x.rowID && x.rowID > 0) ?? секция.Ряды.LastOrDefault(s => s.Название == x.rowName)
+                    var ряды = секция.Ряды.Concat(новыеРяды.Where(н => н.Секция == секция).Select(н => н.Ряд)).ToList();
+                    var ряд = ряды.FirstOrDefault(s => s.Id == x.rowID && x.rowID > 0) ?? ряды.LastOrDefault(s => s.Название == x.rowName)
                         ?? throw new Ошибка(4, $"Ряд «{x.rowName}» не найден в секции «{секция.Название}»");
-                    м.Места.Add(new Место
+                    return new Место
                     {
                         Id = с.НовыйId(), Секция = секция.Id, Ряд = ряд.Id, Номер = x.placeNumber.ToString(), Цена = x.price, X = x.x, Y = x.y, Подмест = x.subPlaces,
                         Угол = x.angle
-                    });
-                }
+                    };
+                }).ToList();
+                var правкиМест = (r.editedPlaces ?? []).Select(x => (x, м.Места.FirstOrDefault(m => m.Id == x.id) ?? throw new Ошибка(4, $"Место {x.id} не найдено"))).ToList();
 
-                foreach (var x in r.editedPlaces ?? [])
+                м.Секции.AddRange(новыеСекции);
+                foreach (var (секция, ряд) in новыеРяды)
+                    секция.Ряды.Add(ряд);
+                foreach (var (x, секция) in правкиСекций)
+                    секция.Название = x.name?.Trim();
+                foreach (var (x, ряд) in правкиРядов)
+                    (ряд.Название, ряд.Мест) = (x.name?.Trim(), x.value);
+                м.Места.AddRange(новыеМеста);
+                foreach (var (x, место) in правкиМест)
                 {
-                    var место = м.Места.FirstOrDefault(m => m.Id == x.id) ?? throw new Ошибка(4, $"Место {x.id} не найдено");
                     (место.Цена, место.X, место.Y, место.Подмест, место.Угол) = (x.price, x.x, x.y, x.subPlaces, x.angle);
                     if (!string.IsNullOrWhiteSpace(x.displayedName))
                         место.Номер = x.displayedName.Trim().Replace(' ', '_');

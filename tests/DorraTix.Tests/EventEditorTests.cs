@@ -43,6 +43,7 @@ public class EventEditorTests
         Screen.Click("CancelButton");
         Screen.Click("Шаблоны залов");
         Assert.True(WaitFor(() => Shows("== window ActionList \"Шаблоны залов\"") && Shows($"itemsControl ItemsControl {Count(true, true)} items")));
+        Assert.Contains("\"Схема зала образца 2026 года\" [x]", Screen.Show());
     }
 
     [Fact]
@@ -88,6 +89,11 @@ public class EventEditorTests
         Screen.Type("textBoxName", "Зал для балета");
         Screen.Click("OKButton");
         Assert.True(WaitFor(() => Server.Мероприятия.Any(м => м.Название == "Зал для балета" && м.Шаблон)));
+        OpenList("Шаблоны залов", "Зал для балета");
+        Screen.Click("Копировать");
+        Screen.Type("textBoxName", "Зал для оперы");
+        Screen.Click("OKButton");
+        Assert.True(WaitFor(() => Server.Мероприятия.Any(м => м.Название == "Зал для оперы" && м.Шаблон)));
     }
 
     [Fact]
@@ -147,10 +153,11 @@ public class EventEditorTests
 
     static void Save()
     {
+        var before = Headless.Run(() => Data.Instance.Мероприятие);
         Screen.Click("saveButton");
         Assert.True(WaitFor(() => TopWindow == "MessageWindow" && Shows("\"Изменения сохранены.\"")));
         Screen.Click("ОК");
-        Assert.True(WaitFor(() => !Data.Instance.IsLoading));
+        Assert.True(WaitFor(() => !Data.Instance.IsLoading && Data.Instance.Мероприятие != before));
     }
 
     [Fact]
@@ -158,7 +165,7 @@ public class EventEditorTests
     {
         var hall = OpenEditor("Шаблон: Большой зал");
         var seats = hall.Места.Where(м => м.Подмест == 0 && м.Цена > 0).Take(3).ToArray();
-        var x = seats[0].X;
+        var (x, x1) = (seats[0].X, seats[1].X);
         Select(seats[0]);
         Screen.Click("Переименовать выбранное место");
         Screen.Type("textBoxName", "1А");
@@ -183,6 +190,13 @@ public class EventEditorTests
         Assert.Equal(("1А", 2, x + 1), (seats[0].Номер, seats[0].Подмест, seats[0].X));
         Assert.Equal(777, seats[1].Цена);
         Assert.DoesNotContain(seats[2], hall.Места);
+        Pick("priceSelector", "777,0");
+        Screen.Click("Выбрать места");
+        Screen.Click("Вложенные места");
+        Screen.Type("textBoxName", "3");
+        Screen.Click("OKButton");
+        Save();
+        Assert.Equal((777, x1, 3), (seats[1].Цена, seats[1].X, seats[1].Подмест));
     }
 
     [Fact]
@@ -201,6 +215,7 @@ public class EventEditorTests
         Screen.Click("Разместить места на схеме");
         Screen.Click("Разместить");
         Screen.Mouse("canvas");
+        Screen.Mouse(Headless.Run(() => Data.Instance.ДобавленныеМеста.Single().ToString()));
         Screen.Click("Добавить ряд");
         Screen.Type("textBoxNumberOfPlaces", "3");
         Screen.Click("OKButton");
@@ -208,7 +223,10 @@ public class EventEditorTests
         Screen.Click("Редактировать ряд");
         Screen.Type("rowNameBox", "Галёрка");
         Screen.Click("OKButton");
+        Pick("sectionSelector", "Балкон");
+        Pick("rowSelector", "Ряд 1");
         Pick("sectionSelector", "Партер");
+        Assert.Contains("deleteRowButton Button \"Удалить ряд\" (disabled)", Screen.Show());
         Pick("rowSelector", "Ряд 5");
         Screen.Click("Удалить ряд");
         Save();
@@ -232,6 +250,7 @@ public class EventEditorTests
         Screen.Click("OKButton");
         Save();
         var corner = hall.Углы.Single();
+        OpenEditor("Шаблон: Большой зал");
         Save();
         Assert.Equal([(балкон, 1, corner.X, corner.Y)], hall.Углы.Select(у => (у.Секция, у.Индекс, у.X, у.Y)));
         Assert.Contains(hall.БезМест, б => (б.Название, б.Мест, б.Цена) == ("Галерея", 40, 300));
@@ -246,9 +265,19 @@ public class EventEditorTests
     public void EditorZeroesAllPricesAndUploadsTheBackground()
     {
         var hall = OpenEditor("Шаблон: Арена");
+        Pick("sectionSelector", "Сектор 1");
+        Screen.Click("Добавить угол секции");
+        Screen.Mouse("canvas");
+        Save();
+        Pick("sectionSelector", "Сектор 2");
+        Assert.True(WaitFor(() => !Data.Instance.IsLoading));
+        Pick("priceSelector", "3500,0");
         Screen.Click("Обнулить все цены");
         Screen.Click("ButtonYes");
         Assert.True(WaitFor(() => hall.Места.All(м => м.Цена == 0)));
+        Assert.All(Headless.Run(() => Data.Instance.Мероприятие.Места), м => Assert.Equal(0, м.Цена));
+        Save();
+        Assert.Single(hall.Углы);
         var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==");
         File.WriteAllBytes(Headless.NextOpenFile = Path.GetTempFileName(), png);
         Screen.Click("Загрузить фон");

@@ -427,9 +427,9 @@ namespace DorraTix.Controllers
                     {
                         if (Data.Instance.Мероприятие.Места == null) return;
 
-                        // Zeroes only places that ApplyFilter left enabled, so the current
-                        // section, row and price filter decides which prices are cleared.
-                        foreach (var place in Data.Instance.Мероприятие.Места.Where(x => !x.IsDisabled))
+                        // The server zeroes every place of the event, so every place is zeroed
+                        // here too, whatever the filter shows.
+                        foreach (var place in Data.Instance.Мероприятие.Места)
                             place.Цена = decimal.Zero;
                         DI.Get<TicketService>().ОчиститьСтоимостьМест(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, () => { },
                             DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsSaving = true, () => Data.Instance.IsSaving = false);
@@ -708,10 +708,12 @@ namespace DorraTix.Controllers
 
         /// <summary>
         /// Reloads only the places of the section whose Id ApplyFilter stored on the selected event.
+        /// The hall's corner points are kept with them.
         /// </summary>
         private static void ЗапроситьМестаВТекущейСекции() =>
             DI.Get<TicketService>().ПолучитьМероприятие(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие, false,
-                мероприятие => Data.Instance.МестаМероприятия = мероприятие.Места, DI.Get<IUiMessagesService>().DetailedError,
+                мероприятие => Data.Instance.МестаМероприятия = мероприятие.Места.Concat(Data.Instance.Мероприятие.Места.Where(место => место.IsCornerPoint)).ToList(),
+                DI.Get<IUiMessagesService>().DetailedError,
                 () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void ОтфильтроватьСекцииПоЦене(decimal цена)

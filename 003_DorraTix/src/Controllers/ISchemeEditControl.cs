@@ -19,6 +19,9 @@ namespace DorraTix.Controllers
 
         event Action<Место> PlaceClick;
 
+        /// <summary>Raised when the editor holding the plan closes.</summary>
+        event EventHandler Closed;
+
         void RefreshCornerPlaces(List<SectionPoint> мероприятиеУглыСекций);
     }
 }

@@ -20,11 +20,21 @@ namespace DorraTix.Controllers
             Data.Instance.ВыбранноеМероприятиеИзменено += DataМероприятиеИзменено;
             Data.Instance.МестаМероприятияИзменены += DataМестаМероприятияИзменены;
             Data.Instance.PreviewPlacesChanged += DataPreviewPlacesChanged;
-            Data.Instance.МероприятиеЗагружено += () =>
+            Data.Instance.МероприятиеЗагружено += DataМероприятиеЗагружено;
+            // A closed editor stops listening, so it no longer redraws or adds the corners again.
+            _view.Closed += (_, _) =>
             {
-                if (Data.Instance.Мероприятие != null)
-                    ЗагрузитьМероприятие(Data.Instance.Мероприятие);
+                Data.Instance.ВыбранноеМероприятиеИзменено -= DataМероприятиеИзменено;
+                Data.Instance.МестаМероприятияИзменены -= DataМестаМероприятияИзменены;
+                Data.Instance.PreviewPlacesChanged -= DataPreviewPlacesChanged;
+                Data.Instance.МероприятиеЗагружено -= DataМероприятиеЗагружено;
             };
+        }
+
+        private void DataМероприятиеЗагружено()
+        {
+            if (Data.Instance.Мероприятие != null)
+                ЗагрузитьМероприятие(Data.Instance.Мероприятие);
         }
 
         private void DataPreviewPlacesChanged()

@@ -72,8 +72,9 @@ namespace DorraTix.UI
 
         private void CreateActionButton_Click(object sender, RoutedEventArgs e) => ShowEventWindow(new CreateEvent(), null);
 
+        /// <summary>In the templates list a copy is a template.</summary>
         private void CopyClick(object sender, RoutedEventArgs e) =>
-            ShowEventWindow(new CreateEvent(ActionOf(sender)) { Mode = CreateEvent.CreateEventMode.Copy }, ActionOf(sender));
+            ShowEventWindow(new CreateEvent(ActionOf(sender)) { Mode = _шаблоны ? CreateEvent.CreateEventMode.Template : CreateEvent.CreateEventMode.Copy }, ActionOf(sender));
 
         /// <summary>In the events list makes a hall template of the event; in the templates list makes an event of the template.</summary>
         private void TemplateClick(object sender, RoutedEventArgs e) =>

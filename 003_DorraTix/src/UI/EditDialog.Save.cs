@@ -17,7 +17,9 @@ namespace DorraTix.UI
         {
             var data = Data.Instance;
             var углы = new HashSet<Место>(data.Мероприятие.Места.Where(место => место.IsCornerPoint));
-            DI.Get<TicketService>().РедактироватьМероприятие(data.Ключ, data.ОтредактированныеМеста, data.УдалённыеМеста,
+            // A seat not yet saved goes out only as added (with its edits on it), never as edited.
+            var отредактированные = new HashSet<Место>(data.ОтредактированныеМеста.Where(место => data.ДобавленныеМеста.All(добавленное => добавленное.Id != место.Id)));
+            DI.Get<TicketService>().РедактироватьМероприятие(data.Ключ, отредактированные, data.УдалённыеМеста,
                 data.ДобавленныеМеста, углы, data.ОтредактированныеСекции,
                 data.DeletedRows ?? new List<Ряд>(), data.DeletedSections ?? new List<Секция>(),
                 data.AddedRows ?? new List<Ряд>(), data.AddedSections ?? new List<Секция>(),

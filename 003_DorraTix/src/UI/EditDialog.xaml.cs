@@ -78,6 +78,7 @@ namespace DorraTix.UI
         private void ChildWindowClosed(object? sender, EventArgs e)
         {
             Data.Instance.ВыбранноеМероприятие = null;
+            schemeControl.OnClosed();
         }
 
         private void SaveButtonClick(object sender, RoutedEventArgs e)

@@ -16,8 +16,8 @@ public partial class PlaceControl
     InitializeComponent();
 
     this.schemeVersion = schemeVersion;
-    // S1_0 places are 12x12 with the classic look; S2_0 places are 21x21 without it. Any other
-    // version keeps the size from markup.
+    // S1_0 places are 12x12 with the classic look; S2_0 places are 21x21 with the plain 2026 look.
+    // Any other version keeps the size from markup.
     switch (schemeVersion)
     {
       case SchemeVersion.S1_0:
@@ -31,6 +31,7 @@ public partial class PlaceControl
         Height = 21;
 
         classicPlace.Visibility = Visibility.Collapsed;
+        newPlace.Visibility = Visibility.Visible;
         break;
     }
   }

@@ -21,6 +21,7 @@ public partial class SchemeEditControl : ISchemeEditControl
     public Point PlacesDirection = new Point(1, 0);
     private Dictionary<int, PlaceControl> placesCache = new Dictionary<int, PlaceControl>();
     public event Action<Место> PlaceClick;
+    public event EventHandler Closed;
 
     public Action<Point> OnDragBegin;
     public Action OnDragEnd;
@@ -120,6 +121,9 @@ public partial class SchemeEditControl : ISchemeEditControl
     {
         PlaceClick?.Invoke(место);
     }
+
+    /// <summary>Called by the editor dialog when it closes.</summary>
+    public void OnClosed() => Closed?.Invoke(this, EventArgs.Empty);
 
     /// <summary>
     /// Corner points are drawn as pseudo-seats marked IsCornerPoint and are added to Места. Points

@@ -47,11 +47,14 @@ namespace DorraTix.UI
             }
 
 
-            // Only Id and count are set; this record is stored only when no earlier edit of the
-            // place exists.
+            // The record carries the place's own price, position and number, as the request sends
+            // them; it is stored only when no earlier edit of the place exists.
             var editedPlace = new Место
             {
                 Id = orderItem.Id,
+                Цена = orderItem.Место.Цена,
+                Center = orderItem.Место.Center,
+                Номер = orderItem.Место.Номер,
                 SubplaceCount = count
             };
 

@@ -131,6 +131,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                                                                                                Описание = procAction.actionRaw.description ?? "",
                                                                                                                                                UrlКартинки = procAction.actionRaw.imageUrl ?? "",
                                                                                                                                                Активное = procAction.actionRaw.publishFlag ?? false,
+                                                                                                                                               NewScheme = procAction.schemeVersion == SchemeVersion.SchemeEx2,
                                                                                                                                                Зал = new Зал
                                                                                                                                                      {
                                                                                                                                                          Название = procAction.hallName,
