@@ -7,17 +7,12 @@ using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Services.Ticket;
 using DorraTix.UI;
+using static DorraTix.Controllers.ServiceCallbacks;
 
 namespace DorraTix.Controllers
 {
     public partial class DirectorControlController
     {
-        private static void ShowError(Exception ex) => DI.Get<IUiMessagesService>().DetailedError(ex);
-
-        private static void StartLoading() => Data.Instance.IsLoading = true;
-
-        private static void StopLoading() => Data.Instance.IsLoading = false;
-
         private static void ShowReport(string text, string title) => new ScrollableTextWindow(text, title).Show();
 
         private void DirectorControlOrderByAction(DateTime from, DateTime to)

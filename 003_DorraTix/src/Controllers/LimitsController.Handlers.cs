@@ -3,17 +3,12 @@ using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Services.Ticket;
+using static DorraTix.Controllers.ServiceCallbacks;
 
 namespace DorraTix.Controllers;
 
 public partial class LimitsController
 {
-    internal static void ShowError(Exception ex) => DI.Get<IUiMessagesService>().DetailedError(ex);
-
-    internal static void StartLoading() => Data.Instance.IsLoading = true;
-
-    internal static void StopLoading() => Data.Instance.IsLoading = false;
-
     void DisableLimit(ИнформацияООграниченииБрони ограничение)
     {
         DI.Get<TicketService>().ОграничениеБрони(Data.Instance.Ключ, ограничение.posID, ограничение.limit, false,
@@ -32,6 +27,6 @@ public static class ОграниченияБрони
     public static void ДобавитьОграничениеБрони(this Data data, LimitsController данные, long касса, int колво)
     {
         DI.Get<TicketService>().ОграничениеБрони(data.Ключ, касса, колво, true, данные.UpdateLimits,
-            LimitsController.ShowError, LimitsController.StartLoading, LimitsController.StopLoading);
+            ShowError, StartLoading, StopLoading);
     }
 }

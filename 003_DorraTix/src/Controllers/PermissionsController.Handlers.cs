@@ -3,6 +3,7 @@ using Syvador.Silverlight.Core;
 using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Services.Ticket;
+using static DorraTix.Controllers.ServiceCallbacks;
 
 namespace DorraTix.Controllers;
 
@@ -18,12 +19,6 @@ public partial class PermissionsController
 
         DI.Get<TicketService>().ПолучитьВсеМероприятия(Data.Instance.Ключ, true, UpdatePermissions, ShowError, StartLoading, StopLoading);
     }
-
-    static void ShowError(Exception ex) => DI.Get<IUiMessagesService>().DetailedError(ex);
-
-    static void StartLoading() => Data.Instance.IsLoading = true;
-
-    static void StopLoading() => Data.Instance.IsLoading = false;
 
     void DataМероприятиеИзменено()
     {

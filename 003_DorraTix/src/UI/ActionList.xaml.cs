@@ -11,6 +11,7 @@ using Syvador.Silverlight.Core.Model;
 using Syvador.Silverlight.Core.Services;
 using Syvador.Silverlight.Core.Services.Ticket;
 using DorraTix.Controllers;
+using static DorraTix.Controllers.ServiceCallbacks;
 
 namespace DorraTix.UI
 {
@@ -59,12 +60,6 @@ namespace DorraTix.UI
         public ITextBox SearchBox => new TextBoxWrapper(searchBox);
 
         private static TicketService Service => DI.Get<TicketService>();
-
-        private static void ShowError(Exception ex) => DI.Get<IUiMessagesService>().DetailedError(ex);
-
-        private static void StartLoading() => Data.Instance.IsLoading = true;
-
-        private static void StopLoading() => Data.Instance.IsLoading = false;
 
         private static МероприятиеКратко ActionOf(object sender) => (МероприятиеКратко)((FrameworkElement)sender).DataContext;
 
