@@ -1,5 +1,5 @@
 // Host example: does the host's part on this machine (where the Photino window can't open) and
-// gives a text screen. Commands: click NAME | mouse NAME | type NAME TEXT | pick NAME N | key NAME KEY | show | quit
+// gives a text screen. Commands: click NAME | mouse NAME | type NAME TEXT | pick NAME N | key NAME KEY | close | show | quit
 using System;
 
 namespace DorraTix.Example;

@@ -144,6 +144,15 @@ public static class Screen
 
     public static void Key(string name, string key) => Act(() => Headless.PressKey(Find<FrameworkElement>(name), Enum.Parse<Key>(key, true)));
 
+    /// <summary>Does what the title-bar close button does for the top window; false when it has none.</summary>
+    public static bool Close()
+    {
+        var top = Headless.OpenWindows.LastOrDefault();
+        if (top == null || !Headless.Run(() => top.HasCloseButton)) return false;
+        Act(top.Close);
+        return true;
+    }
+
     static void Act(Action a)
     {
         Headless.Run(a);
@@ -165,7 +174,8 @@ public static class Screen
             case "type": Type(w[1], w.Length > 2 ? w[2] : ""); break;
             case "pick": Pick(w[1], int.Parse(w[2])); break;
             case "key": Key(w[1], w[2]); break;
-            default: Console.WriteLine("commands: click NAME | mouse NAME | type NAME TEXT | pick NAME N | key NAME KEY | show | quit"); return true;
+            case "close": if (!Close()) Console.WriteLine("the top window has no close button"); break;
+            default: Console.WriteLine("commands: click NAME | mouse NAME | type NAME TEXT | pick NAME N | key NAME KEY | close | show | quit"); return true;
         }
         Console.Write(Show());
         foreach (var m in Headless.Messages) Console.WriteLine("message: " + m);

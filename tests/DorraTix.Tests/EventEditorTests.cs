@@ -250,6 +250,7 @@ public class EventEditorTests
         Screen.Click("OKButton");
         Save();
         var corner = hall.Углы.Single();
+        Assert.True(Screen.Close());
         OpenEditor("Шаблон: Большой зал");
         Save();
         Assert.Equal([(балкон, 1, corner.X, corner.Y)], hall.Углы.Select(у => (у.Секция, у.Индекс, у.X, у.Y)));
