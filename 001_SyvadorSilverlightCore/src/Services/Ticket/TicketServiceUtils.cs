@@ -369,10 +369,9 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                 }
                 catch (Exception exc)
                 {
-                    if (exc.Message.Length == 0)
-                    {
-                        return null;
-                    }
+                    throw new InvalidOperationException(
+                        $"Ошибка при разборе описания места в зале.{Environment.NewLine}{Environment.NewLine}{place.id} {place.name}",
+                        exc);
                 }
             }
 
