@@ -47,11 +47,11 @@ namespace DorraTix.Controllers
             if (!string.IsNullOrEmpty(textBox.Text))
                 return _мероприятия.Where(t => t.Название.ToLower().Contains(textBox.Text.ToLower()) ||
                                                t.Автопродажа && textBox.Text.ToLower().Contains("авто"));
-            // Stays null until UpdateActions has run. Filtering before then throws.
+            // Stays empty until UpdateActions has run.
             return _мероприятия;
         }
 
-        private IEnumerable<МероприятиеКратко> _мероприятия;
+        private IEnumerable<МероприятиеКратко> _мероприятия = Enumerable.Empty<МероприятиеКратко>();
 
         private void ПолучитьМероприятия() =>
             DI.Get<TicketService>().ПолучитьМероприятия(Data.Instance.Ключ, UpdateActions, DI.Get<IUiMessagesService>().DetailedError,
