@@ -245,7 +245,7 @@ public class EventEditorTests
         Screen.Mouse("canvas");
         Screen.Click("addButton");
         Screen.Type("textBoxName", "Галерея");
-        Screen.Type("textBoxPrice", "300");
+        Screen.Type("textBoxPrice", "300,5");
         Screen.Type("textBoxPlaceCount", "40");
         Screen.Click("OKButton");
         Save();
@@ -254,7 +254,11 @@ public class EventEditorTests
         OpenEditor("Шаблон: Большой зал");
         Save();
         Assert.Equal([(балкон, 1, corner.X, corner.Y)], hall.Углы.Select(у => (у.Секция, у.Индекс, у.X, у.Y)));
-        Assert.Contains(hall.БезМест, б => (б.Название, б.Мест, б.Цена) == ("Галерея", 40, 300));
+        Assert.Contains(hall.БезМест, б => (б.Название, б.Мест, б.Цена) == ("Галерея", 40, 300.5m));
+        Screen.Pick("sectionSelector#2", Headless.Run(() => Screen.Find<ComboBox>("sectionSelector#2").Items.Cast<СекцияБезМест>().ToList().FindIndex(с => с.Название == "Галерея")));
+        Screen.Click("editButton");
+        Screen.Click("OKButton");
+        Assert.Equal("EditDialog", TopWindow);
         Pick("sectionSelector", "Балкон");
         Screen.Click("Удалить все углы");
         Screen.Click("ButtonYes");

@@ -29,9 +29,9 @@ public partial class AddEditSectionDialog
         if (_selectedItem is not null)
         {
             textBoxName.Text = _selectedItem.Название;
-            // The price is written with the invariant culture, so the decimal separator is always
-            // a dot.
-            textBoxPrice.Text = _selectedItem.Цена.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            // The price is written with the current culture, so the decimal separator matches
+            // the one Convert.ToDecimal expects.
+            textBoxPrice.Text = _selectedItem.Цена.ToString(System.Globalization.CultureInfo.CurrentCulture);
             textBoxPlaceCount.Text = _selectedItem.ВсегоМест.ToString();
         }
 
