@@ -67,7 +67,7 @@ namespace DorraTix.UI
             DragHint.Visibility = deleteButton.Visibility;
         }
 
-        public IFilterControl FilterControl => new FilterControl();
+        public IFilterControl FilterControl => filterControl;
 
         public bool Visible
         {
