@@ -73,6 +73,11 @@ public partial class PermissionsWindow : IPermissionsControl
   private void ActionSelectorSelectionChanged(object sender, SelectionChangedEventArgs e)
   {
     // Only the first newly added item becomes the selected event for the whole app.
+    if (e.AddedItems.Count == 0)
+    {
+      return;
+    }
+
     Data.Instance.ВыбранноеМероприятие = (МероприятиеКратко)e.AddedItems[0];
   }
 
