@@ -321,7 +321,7 @@ public partial class SchemeEditControl : ISchemeEditControl
     /// </summary>
     private void RepositionPlaces(Point position)
     {
-        if (!isPlaceColor(position))
+        if (!isValidPoint(position) || !isPlaceColor(position))
         {
             DI.Get<IUiMessagesService>().Information("Нажмите примерно посередине места в ряду, с которого хотите начать размещение.");
             return;
@@ -349,7 +349,7 @@ public partial class SchemeEditControl : ISchemeEditControl
 
             var orderItems = Data.Instance.Заказ.OrderItems.ToList();
             if (!PlacesAscending)
-                orderItems = orderItems.OrderByDescending(x => ((x as ЗаказСМестом).Место.НомерЦифровой)).ToList();
+                orderItems = orderItems.OrderByDescending(x => ((x as ЗаказСМестом)?.Место.НомерЦифровой)).ToList();
 
             for (int i = 0; i < positions.Count; i++)
             {
