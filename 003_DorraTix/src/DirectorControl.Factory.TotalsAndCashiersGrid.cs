@@ -1,5 +1,5 @@
 // The two slices of the DirectorControl factory that the first commit lacks (see README): the
-// totals of the events tab (G, as DirectorControl.2.xaml.cs CreateTotals builds them) and the
+// totals of the events tab (G, as DirectorControl.Totals.cs CreateTotals builds them) and the
 // cashiers grid with the first POS totals (L). Names are those the other slices call.
 #pragma warning disable 1591
 
