@@ -4,9 +4,9 @@ namespace Syvador.Silverlight.Core;
 
 public class PasswordBoxWrapper: ControlWrapper, IPasswordBox
 {
-    public PasswordBoxWrapper(PasswordBox textBox): base(textBox)
+    public PasswordBoxWrapper(PasswordBox passwordBox): base(passwordBox)
     {
-        PasswordBox = textBox;
+        PasswordBox = passwordBox;
     }
 
     public PasswordBox PasswordBox { get; private set; }

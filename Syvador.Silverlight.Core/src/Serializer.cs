@@ -90,8 +90,7 @@ public static class Serializer
         if (xml.Name != XmlNodeName_Ошибка)
             return null;
 
-        var result = ParseError(xml);
-        return result;
+        return ParseError(xml);
     }
 
     private static XElement SerializeInnerException(Exception exception)
@@ -150,8 +149,7 @@ public static class Serializer
 
         var s = new XmlSerializer(typeof(T));
         using var reader = xml.CreateReader();
-        var val = (T)s.Deserialize(reader);
-        return val;
+        return (T)s.Deserialize(reader);
     }
 
     /// <summary>

@@ -56,8 +56,7 @@ public static class Расширения
         var arr = list.ToArray();
 
         var ith = arr[index];
-        var ithMinus1 = arr[index - 1];
-        arr[index] = ithMinus1;
+        arr[index] = arr[index - 1];
         arr[index - 1] = ith;
 
         return arr;
@@ -74,8 +73,7 @@ public static class Расширения
         var arr = list.ToArray();
 
         var ith = arr[index];
-        var ithPlus1 = arr[index + 1];
-        arr[index] = ithPlus1;
+        arr[index] = arr[index + 1];
         arr[index + 1] = ith;
 
         return arr;

@@ -1104,7 +1104,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                     .Start();
         }
 
-        public void AddSection(string ключ, std_schema_item places,
+        public void AddSection(string ключ, std_schema_item section,
                                Action<Exception> onError,
                                Action onBegin, Action onEnd)
         {
@@ -1114,7 +1114,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             new Task(() => Выполнить(async () =>
                      {
-                         var result = await client.AddSectionAsync(ключ, places);
+                         var result = await client.AddSectionAsync(ключ, section);
 
                          Dispatcher.CurrentDispatcher.BeginInvoke(() =>
                                                                    {
@@ -1136,7 +1136,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                     .Start();
         }
 
-        public void DeleteSection(string ключ, std_schema_item places,
+        public void DeleteSection(string ключ, std_schema_item section,
                                   Action<Exception> onError,
                                   Action onBegin, Action onEnd)
         {
@@ -1146,7 +1146,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             new Task(() => Выполнить(async () =>
                      {
-                         var result = await client.DeleteSectionAsync(ключ, places);
+                         var result = await client.DeleteSectionAsync(ключ, section);
 
                          Dispatcher.CurrentDispatcher.BeginInvoke(() =>
                                                                    {
@@ -1168,7 +1168,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                     .Start();
         }
 
-        public void EditSection(string ключ, std_schema_item places,
+        public void EditSection(string ключ, std_schema_item section,
                                   Action<Exception> onError,
                                   Action onBegin, Action onEnd)
         {
@@ -1178,7 +1178,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 
             new Task(() => Выполнить(async () =>
                      {
-                         var result = await client.EditSectionAsync(ключ, places);
+                         var result = await client.EditSectionAsync(ключ, section);
 
                          Dispatcher.CurrentDispatcher.BeginInvoke(() =>
                                                                    {
@@ -2619,7 +2619,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                                                                        try
                                                                        {
                                                                            TicketServiceUtils.ПроверитьНаОшибки(result);
-                                                                           onSuccess(((ServiceReference1.Result) result).SessionID, TicketServiceUtils.ПолучитьРольПользователя(result.userGroup), result.loginFlags.ToList());
+                                                                           onSuccess(result.SessionID, TicketServiceUtils.ПолучитьРольПользователя(result.userGroup), result.loginFlags.ToList());
                                                                        }
                                                                        catch (Exception ex)
                                                                        {

@@ -155,15 +155,13 @@ namespace Syvador.Silverlight.Core.Services.Ticket
         {
             // Replace makes deserialized collections replace existing ones rather than being
             // appended to them.
-            var serializer = new JsonSerializer
+            return new JsonSerializer
             {
                 NullValueHandling = NullValueHandling.Ignore,
                 ObjectCreationHandling = ObjectCreationHandling.Replace,
                 MissingMemberHandling = MissingMemberHandling.Ignore,
                 ReferenceLoopHandling = ReferenceLoopHandling.Ignore // иначе будет циклическая ссылка между Мероприятием и CategoryPrices
             };
-
-            return serializer;
         }
 
         /// <summary>
@@ -251,15 +249,15 @@ namespace Syvador.Silverlight.Core.Services.Ticket
         /// A name without a space makes IndexOf return -1, so Substring throws and the whole name
         /// is the key.
         /// </summary>
-        private static string ParseSectionName(string p)
+        private static string ParseSectionName(string name)
         {
             try
             {
-                return p.Substring(0, p.IndexOf(' ', StringComparison.Ordinal));
+                return name.Substring(0, name.IndexOf(' ', StringComparison.Ordinal));
             }
             catch
             {
-                return p;
+                return name;
             }
         }
 
@@ -268,11 +266,11 @@ namespace Syvador.Silverlight.Core.Services.Ticket
         /// Joins every digit in the name, so "Row 1 seat 2" gives 12. A name with no digits, or
         /// with too many digits for int, gives 0.
         /// </summary>
-        private static int ParseNumber(string p)
+        private static int ParseNumber(string name)
         {
             try
             {
-                return int.Parse(Regex.Replace(p, "[\\D]", ""));
+                return int.Parse(Regex.Replace(name, "[\\D]", ""));
             }
             catch (Exception)
             {
