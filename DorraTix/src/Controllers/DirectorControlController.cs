@@ -115,13 +115,13 @@ namespace DorraTix.Controllers
             // One chart entry per distinct event name, starting at zero, so Single below always
             // finds exactly one match. Rows with the same name add up: "A" 100 and "A" 50 give one
             // bar, A = 150.
-            var data2 = events.Select(q => q.НазваниеМероприятия).Distinct().Select(name => new ПараДляДиаграммы { Название = name, Значение = 0 }).ToArray();
+            var продажиПоМероприятиям = events.Select(q => q.НазваниеМероприятия).Distinct().Select(name => new ПараДляДиаграммы { Название = name, Значение = 0 }).ToArray();
             foreach (var e in events)
             {
                 var name = e.НазваниеМероприятия;
-                data2.Single(q => q.Название == name).Значение += e.СуммаПродаж;
+                продажиПоМероприятиям.Single(q => q.Название == name).Значение += e.СуммаПродаж;
             }
-            _directorControl.ActionsSeries2.DataContext = data2;
+            _directorControl.ActionsSeries2.DataContext = продажиПоМероприятиям;
 
             _directorControl.CashiersDataGrid.ItemsSource = поТочкамПродаж;
             _directorControl.SalePointsSumTextBox.DataContext = поТочкамПродаж.Sum(м => м.СуммаПродаж);

@@ -100,10 +100,10 @@ namespace DorraTix.Controllers
 					{
 						// The row is removed only after the server call succeeds, and the list is
 						// passed back through the Tickets setter.
-						var ticketsPaied = _eTicketsControl.Tickets;
-						ticketsPaied.Remove(билет);
+						var ticketsPaid = _eTicketsControl.Tickets;
+						ticketsPaid.Remove(билет);
 						_оплаченныеБилеты.Remove(билет);
-						_eTicketsControl.Tickets = ticketsPaied;
+						_eTicketsControl.Tickets = ticketsPaid;
 					},
 					DI.Get<IUiMessagesService>().DetailedError,
 					() => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);

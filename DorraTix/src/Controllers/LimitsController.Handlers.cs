@@ -24,9 +24,9 @@ public partial class LimitsController
 public static class ОграниченияБрони
 {
     /// <summary>Sets the booking limit of one point of sale, then reloads the limits list.</summary>
-    public static void ДобавитьОграничениеБрони(this Data data, LimitsController данные, long касса, int колво)
+    public static void ДобавитьОграничениеБрони(this Data data, LimitsController контроллер, long касса, int колво)
     {
-        DI.Get<TicketService>().ОграничениеБрони(data.Ключ, касса, колво, true, данные.UpdateLimits,
+        DI.Get<TicketService>().ОграничениеБрони(data.Ключ, касса, колво, true, контроллер.UpdateLimits,
             ShowError, StartLoading, StopLoading);
     }
 }

@@ -27,9 +27,9 @@ public partial class LimitsController
     void EnableLimit(ИнформацияООграниченииБрони ограничение)
     {
         // The limit is set for the row's point of sale.
-        var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(данные: this, касса: ограничение.posID, колво: количество) };
+        var v = new LimitEntryWindow { Ok = количество => Data.Instance.ДобавитьОграничениеБрони(контроллер: this, касса: ограничение.posID, колво: количество) };
         v.Show();
     }
 
-    void UpdateLimits(IEnumerable<ИнформацияООграниченииБрони> разрешения) => _view.LimitsList = разрешения;
+    void UpdateLimits(IEnumerable<ИнформацияООграниченииБрони> ограничения) => _view.LimitsList = ограничения;
 }

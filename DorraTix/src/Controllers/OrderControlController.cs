@@ -19,8 +19,7 @@ public partial class OrderControlController
     {
         _view = view;
         view.OrderItemsList.ItemsSource = Data.Instance.Заказ.OrderItems;
-        // The cast throws if Мероприятие holds any other type.
-        Data.Instance.МероприятиеИзменено += () => view.OrderButton.Content = Data.Instance.Мероприятие != null && ((МероприятиеКратко)Data.Instance.Мероприятие).NoBookingFromApp ? "Купить" : "Заказать";
+        Data.Instance.МероприятиеИзменено += () => view.OrderButton.Content = Data.Instance.Мероприятие != null && Data.Instance.Мероприятие.NoBookingFromApp ? "Купить" : "Заказать";
         Data.Instance.Заказ.OrderItems.CollectionChanged += МестаCollectionChanged;
         // Sets the initial button states; the handler never reads its arguments, so null is
         // accepted.
@@ -31,7 +30,7 @@ public partial class OrderControlController
         
         _view.OrderButton.Click += OrderClick;
         // The event above only runs on later changes, so the label is set here as well.
-        _view.OrderButton.Content = Data.Instance.Мероприятие != null && ((МероприятиеКратко)Data.Instance.Мероприятие).NoBookingFromApp ? "Купить" : "Заказать";
+        _view.OrderButton.Content = Data.Instance.Мероприятие != null && Data.Instance.Мероприятие.NoBookingFromApp ? "Купить" : "Заказать";
         _view.InviteButton.Click += InviteClick;
     }
 

@@ -44,8 +44,8 @@ namespace DorraTix.Controllers
 
                 case СостояниеМеста.Свободно:
 
-                    var newОрderItem = new ЗаказСМестом(место);
-                    Data.Instance.Заказ.Добавить(newОрderItem);
+                    var newOrderItem = new ЗаказСМестом(место);
+                    Data.Instance.Заказ.Добавить(newOrderItem);
 
                     break;
 
@@ -117,8 +117,8 @@ namespace DorraTix.Controllers
 
                 case СостояниеМеста.Свободно:
 
-                    var newОрderItem = new ЗаказСМестом(место);
-                    Data.Instance.Заказ.Добавить(newОрderItem);
+                    var newOrderItem = new ЗаказСМестом(место);
+                    Data.Instance.Заказ.Добавить(newOrderItem);
 
                     break;
 
@@ -193,11 +193,11 @@ namespace DorraTix.Controllers
                 {
                     Data.Instance.IsLoading = false;
 
-                    var tmp = Data.Instance.ВыбранноеМероприятие;
+                    var selected = Data.Instance.ВыбранноеМероприятие;
                     // Assigning null first means the final assignment differs from the value
                     // before it. A setter that skips equal values will therefore still fire.
                     Data.Instance.ВыбранноеМероприятие = null;
-                    Data.Instance.ВыбранноеМероприятие = tmp;
+                    Data.Instance.ВыбранноеМероприятие = selected;
                 }, () =>
                 {
                     Data.Instance.IsLoading = true;
@@ -205,9 +205,9 @@ namespace DorraTix.Controllers
                 {
                     Data.Instance.IsLoading = false;
 
-                    var tmp = Data.Instance.ВыбранноеМероприятие;
+                    var selected = Data.Instance.ВыбранноеМероприятие;
                     Data.Instance.ВыбранноеМероприятие = null;
-                    Data.Instance.ВыбранноеМероприятие = tmp;
+                    Data.Instance.ВыбранноеМероприятие = selected;
                 }, () =>
                 {
                     Data.Instance.IsLoading = true;

@@ -23,11 +23,11 @@ namespace DorraTix.Controllers
         }
 
         private void UnsoldTicketsClick(IButtonBase button) =>
-            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, false, jj,
+            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, Data.Instance.ВыбранноеМероприятие.Id, false, ShowEventUnsoldTickets,
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private void AllUnsoldTicketsClick(IButtonBase button) =>
-            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, false, jk,
+            DI.Get<TicketService>().GetTicketsHistory(Data.Instance.Ключ, false, ShowAllUnsoldTickets,
                 DI.Get<IUiMessagesService>().DetailedError, () => Data.Instance.IsLoading = true, () => Data.Instance.IsLoading = false);
 
         private static IUnsoldTicketsControl ShowUnsoldTickets()
@@ -150,15 +150,15 @@ namespace DorraTix.Controllers
         private static void UnsoldTicketsPrint(ИнформацияОБилете билет)
         {
             // The last two callbacks set and clear IsLoading.
-            DI.Get<TicketService>().Распечатать(((ClientDataContext)Data.Instance).Ключ, билет, PrintService.PrintPDF,
+            DI.Get<TicketService>().Распечатать(Data.Instance.Ключ, билет, PrintService.PrintPDF,
             exception =>
             {
-                // room is true only with both the Администратор login flag and the Администратор
+                // isAdministrator is true only with both the Администратор login flag and the Администратор
                 // role.
-                var room = Data.Instance.ФлагиПользователя.Contains(LoginFlag.Администратор) && Data.Instance.РольПользователя == РольПользователя.Администратор;
-                // An "already printed" error opens TicketAlreadyPrintedWindow only when room is
-                // false. Any other error, or any error with room true, shows full details.
-                if (exception.Message.Contains("Билет уже был распечатан!") && !room)
+                var isAdministrator = Data.Instance.ФлагиПользователя.Contains(LoginFlag.Администратор) && Data.Instance.РольПользователя == РольПользователя.Администратор;
+                // An "already printed" error opens TicketAlreadyPrintedWindow only when isAdministrator is
+                // false. Any other error, or any error with isAdministrator true, shows full details.
+                if (exception.Message.Contains("Билет уже был распечатан!") && !isAdministrator)
                 {
                     new TicketAlreadyPrintedWindow(билет).Show();
                 }
@@ -167,8 +167,8 @@ namespace DorraTix.Controllers
                     DI.Get<IUiMessagesService>().DetailedError(exception);
                 }
             },
-            () => ((ClientDataContext)Data.Instance).IsLoading = true,
-            () => ((ClientDataContext)Data.Instance).IsLoading = false);
+            () => Data.Instance.IsLoading = true,
+            () => Data.Instance.IsLoading = false);
         }
 
         void ПрименитьСертификат(ИнформацияОБилете билет)
@@ -267,7 +267,7 @@ namespace DorraTix.Controllers
         /// Stores the list, opens a new window and wires every action to it. Afterwards the fields
         /// refer to the newest window.
         /// </summary>
-        void jj(List<ИнформацияОБилете> неоплаченные)
+        void ShowEventUnsoldTickets(List<ИнформацияОБилете> неоплаченные)
         {
             _неоплаченныеБилеты = неоплаченные;
             autoSalesOnly = false;
@@ -321,9 +321,9 @@ namespace DorraTix.Controllers
         }
 
         /// <summary>
-        /// Same window set-up and auto-cancel checkbox logic as jj.
+        /// Same window set-up and auto-cancel checkbox logic as ShowEventUnsoldTickets.
         /// </summary>
-        void jk(List<ИнформацияОБилете> неоплаченные)
+        void ShowAllUnsoldTickets(List<ИнформацияОБилете> неоплаченные)
         {
             _неоплаченныеБилеты = неоплаченные;
             autoSalesOnly = false;
