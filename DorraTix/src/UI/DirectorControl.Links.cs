@@ -335,7 +335,7 @@ namespace DorraTix.UI
                     await using var f = ofd.File.OpenRead();
                     using (var reader = ExcelDataReader.ExcelReaderFactory.CreateReader(f))
                     {
-                        List<Tuple<string, string>> d = [];
+                        List<Tuple<string, string>> rows = [];
                         // Reads every sheet in turn, and rows from all sheets go into one list.
                         do
                         {
@@ -361,7 +361,7 @@ namespace DorraTix.UI
                                         catch
                                         {}
 
-                                        d.Add(new Tuple<string, string>(c1, c2));
+                                        rows.Add(new Tuple<string, string>(c1, c2));
                                     }
                                     catch
                                     {
@@ -375,7 +375,7 @@ namespace DorraTix.UI
                         } while (reader.NextResult());
                         // Raised once with every row, even when the list is empty. Any exception
                         // in this block ends the upload without raising it or showing a message.
-                        UploadValidation?.Invoke(d);
+                        UploadValidation?.Invoke(rows);
                     }
                 }
                 catch (Exception)

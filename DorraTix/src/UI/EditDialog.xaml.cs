@@ -148,10 +148,10 @@ namespace DorraTix.UI
                     schemeControl.canvas.Children.Add(placeCanvas);
                     // The control is positioned by its top-left corner, so the click point is its
                     // centre. For a click at (100,50) on a 10×10 control, Left=95 and Top=45.
-                    double cx = angle.Center.X - placeCanvas.Width / 2;
-                    double cy = angle.Center.Y - placeCanvas.Height / 2;
-                    Canvas.SetLeft(placeCanvas, cx);
-                    Canvas.SetTop(placeCanvas, cy);
+                    double left = angle.Center.X - placeCanvas.Width / 2;
+                    double top = angle.Center.Y - placeCanvas.Height / 2;
+                    Canvas.SetLeft(placeCanvas, left);
+                    Canvas.SetTop(placeCanvas, top);
 
                     // These are wired to the scheme's own handlers so the corner point reacts to
                     // clicks and hover like any other seat.
@@ -288,7 +288,7 @@ namespace DorraTix.UI
                         return;
 
                     // Index 0 means ascending numbering.
-                    bool direction = dialog.placesAscendingComboBox.SelectedIndex == 0;
+                    bool ascending = dialog.placesAscendingComboBox.SelectedIndex == 0;
                     // Direction index 1 is left, 2 is up (negative Y) and 3 is down. Index 0 or
                     // any other value means right.
                     Point side = new Point(1, 0);
@@ -310,7 +310,7 @@ namespace DorraTix.UI
                         angle = 270;
 
 
-                    schemeControl.PlacesAscending = direction;
+                    schemeControl.PlacesAscending = ascending;
                     schemeControl.PlacesDirection = side;
                     schemeControl.PlacesRotation = angle;
                     EnableRepositionMode(true);
@@ -370,7 +370,7 @@ namespace DorraTix.UI
                 return;
             for (int i = lastPlace; i < ряд.КоличествоМест; i++)
             {
-                Место new_place2 = new Место
+                Место newPlace = new Место
                 {
                     Center = new Point((i - lastPlace) * 15, 20),
                     Номер = (i + 1).ToString(),
@@ -379,7 +379,7 @@ namespace DorraTix.UI
                     Цена = 1
                 };
 
-                Data.Instance.ДобавленныеМеста.Add(new_place2);
+                Data.Instance.ДобавленныеМеста.Add(newPlace);
             }
 
             Save();

@@ -17,18 +17,18 @@ namespace DorraTix.UI
         private void OkButtonClick(object sender, RoutedEventArgs e)
         {
             decimal price;
-            bool isActive;
+            bool isDisabled;
             
             try
             {
                 // Text that does not parse as a decimal under the current culture lands in the
                 // catch.
                 price = System.Convert.ToDecimal(textBoxPrice.Text);
-                // isActive is true when the box is unchecked; that marks the places disabled and
+                // isDisabled is true when the box is unchecked; that marks the places disabled and
                 // forces the price to 0. An indeterminate check state throws and is reported like
                 // bad input.
-                isActive = !checkBoxIsActive.IsChecked.Value;
-                if(isActive)
+                isDisabled = !checkBoxIsActive.IsChecked.Value;
+                if(isDisabled)
                 {
                     price = 0;
                 }
@@ -56,7 +56,7 @@ namespace DorraTix.UI
                 var editedPlace = new Место
                 {
                     Id = placeWithPlace.Место.Id,
-                    IsDisabled = isActive,
+                    IsDisabled = isDisabled,
                     Цена = price,
                     Center = placeWithPlace.Место.Center,
                     Номер = placeWithPlace.Место.Номер,
@@ -71,7 +71,7 @@ namespace DorraTix.UI
                 {
                     foreach (var savedPlace in savedPlaces)
                     {
-                        savedPlace.IsDisabled = isActive;
+                        savedPlace.IsDisabled = isDisabled;
                         savedPlace.Цена = price;
                     }
                 }

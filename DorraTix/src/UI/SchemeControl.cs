@@ -115,7 +115,7 @@ private static readonly System.Windows.Media.ImageSource OpenSectionImage = new 
     private static void SectionButtonClick(object o, RoutedEventArgs a)
     {
         // Each marker's DataContext holds the section it was created for.
-        var секция = (Секция)(((FrameworkElement)((Image)o)).DataContext);
+        var секция = (Секция)((Image)o).DataContext;
         Data.Instance.Секция = секция;
     }
 

@@ -356,11 +356,11 @@ public partial class SchemeEditControl : ISchemeEditControl
                 if(Data.Instance.Заказ.OrderItems.Count <= i)
                     break;
 
-                OrderItem item1 = orderItems[i];
-                var place = item1 as ЗаказСМестом;
+                OrderItem orderItem = orderItems[i];
+                var place = orderItem as ЗаказСМестом;
                 if (place != null)
                 {
-                    PlaceControl pc = placesCache[item1.Id];
+                    PlaceControl pc = placesCache[orderItem.Id];
 
                     place.Место.Center = positions[i];
                     place.Место.Угол = PlacesRotation;
