@@ -123,7 +123,8 @@ public class CashierTests
         Assert.True(WaitFor(() => !Data.Instance.IsLoading && Data.Instance.Мероприятие.Места.Count > 0
             && Data.Instance.Мероприятие.Места.All(м => м.Секция.Название == "Сектор 2")));
         Screen.Click("fullSchemeButton");
-        Assert.True(WaitFor(() => Shows("Image  {Сектор 2}") && !Shows("fullSchemeButton")));
+        Assert.True(WaitFor(() => Shows("Image  {Сектор 2}") && !Shows("fullSchemeButton")
+            && Shows("priceSelector ComboBox #3 of 2500,0 | 3000,0 | 3500,0 | 0")));
     }
 
     [Fact]

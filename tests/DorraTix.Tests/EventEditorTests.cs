@@ -270,6 +270,16 @@ public class EventEditorTests
     public void EditorZeroesAllPricesAndUploadsTheBackground()
     {
         var hall = OpenEditor("Шаблон: Арена");
+        Pick("priceSelector", "3000,0");
+        Screen.Click("Добавить секцию");
+        Screen.Type("sectionNameBox", "Ложа");
+        Screen.Type("textBoxNumberOfRows", "1");
+        Screen.Click("OKButton");
+        Assert.True(WaitFor(() => Shows("Сектор 3 | Ложа")));
+        Pick("sectionSelector", "Сектор 3");
+        Assert.True(WaitFor(() => !Data.Instance.IsLoading));
+        Screen.Click("Удалить секцию");
+        Assert.Contains("sectionSelector ComboBox #0 of Все | Сектор 1 | Сектор 2", Screen.Show());
         Pick("sectionSelector", "Сектор 1");
         Screen.Click("Добавить угол секции");
         Screen.Mouse("canvas");

@@ -164,7 +164,8 @@ namespace DorraTix.Controllers
                 ((ObservableCollection<Секция>)_view.SectionSelector.ItemsSource).Remove(Data.Instance.ВыбраннаяСекция);
                 Data.Instance.EditedSections.Remove(Data.Instance.ВыбраннаяСекция);
                 Data.Instance.AddedSections.Remove(Data.Instance.ВыбраннаяСекция);
-                _view.RowSelector.SelectedIndex = 0;
+                // Index 0 is Секция.Все, which every section list holds first.
+                _view.SectionSelector.SelectedIndex = 0;
             }
         }
         
@@ -723,7 +724,7 @@ namespace DorraTix.Controllers
                 секции.Add(секция);
 
             // Keeps "all sections" plus sections whose price list contains the chosen price.
-            var подходящиеСекции = секции.Where(секция => секция == Секция.Все || секция.СписокЦен.Contains(цена)).ToList();
+            var подходящиеСекции = new ObservableCollection<Секция>(секции.Where(секция => секция == Секция.Все || секция.СписокЦен.Contains(цена)));
             _view.SectionSelector.ItemsSource = подходящиеСекции;
             _view.SectionSelector.SelectedItem = Секция.Все;
             _игнорироватьСменуСекции = true;
@@ -779,11 +780,10 @@ namespace DorraTix.Controllers
         {
             if (ВСпискеСекцийКороткогоФормата)
                 ЗаполнитьФильтрЦенПоСекциям();
-
-            if (Data.Instance.Мероприятие.Места == null)
+            else if (Data.Instance.Мероприятие.Места == null)
                 return;
-
-            ЗаполнитьФильтрЦенПоМестам();
+            else
+                ЗаполнитьФильтрЦенПоМестам();
 
             if (!Data.Instance.Мероприятие.КороткийФормат)
                 return;
