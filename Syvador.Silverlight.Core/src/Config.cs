@@ -16,7 +16,7 @@ public static class Config
     {
         public static string dev = "http://localhost:32861/ServiceCore.asmx";
 
-        public static string testapi = "http://testapi.service.example/ServiceCore.asmx";
-        public static string prodapi = "http://failsafeapi.service.example/ServiceCore.asmx";
+        public static string testapi = "https://testapi.service.example/ServiceCore.asmx";
+        public static string prodapi = "https://failsafeapi.service.example/ServiceCore.asmx";
     }
 }

@@ -66,11 +66,15 @@ public class EventEditorTests
         Screen.Click("checkBoxOnlyActiveEvents");
         Screen.Type("searchBox", "Органный");
         Assert.True(WaitFor(() => Shows("itemsControl ItemsControl 1 items")));
+        Screen.Click("Редактировать");
+        Assert.True(WaitFor(() => Data.Instance.Мероприятие?.Название == "Органный концерт" && !Data.Instance.IsLoading));
+        Assert.True(Screen.Close());
         Screen.Click("Редактировать реквизиты");
         Assert.Contains("window CreateEvent \"Редактирование мероприятия\"", Screen.Show());
         Screen.Type("textBoxName", "Органный вечер");
         Screen.Click("OKButton");
         Assert.True(WaitFor(() => created.Название == "Органный вечер" && Shows("\"Органный вечер (id ")));
+        Assert.Equal("ул. Театральная, 1", created.Адрес);
     }
 
     [Fact]

@@ -387,25 +387,30 @@ namespace Syvador.Silverlight.Core.Services.Ticket
                             мероприятие.Зал = new Зал
                                               {
                                                   Название = res.Data.hallName,
+                                                  Адрес = мероприятие.Зал?.Адрес,
                                                   Секции = TicketServiceUtils.ParseSectionsEx(res.Data.sections_and_rows),
                                                   СекцииБезМест = new List<СекцияБезМест>(sectionsWithoutPlaces)
                                               };
 
                             using var httpClient = new HttpClient();
                             var bytes = await httpClient.GetByteArrayAsync(new Uri(res.Data.imageURL));
-                            var bi = new BitmapImage();
-                            using (var stream = new MemoryStream(bytes))
-                            {
-                                bi.SetSource(stream);
-                            }
-                                
-                            мероприятие.Зал.Изображение = bi;
 
                             мероприятие.Зал.PixelMap = Image.Load<Rgb24>(bytes);
 
-                            Model.Data.Instance.АктивноеИзображение = мероприятие.Зал.Изображение;
+                            Dispatcher.CurrentDispatcher.BeginInvoke(() =>
+                            {
+                                // The picture is a UI object, so it is made on the UI thread.
+                                var bi = new BitmapImage();
+                                using (var stream = new MemoryStream(bytes))
+                                {
+                                    bi.SetSource(stream);
+                                }
 
-                            Dispatcher.CurrentDispatcher.BeginInvoke(() => onSuccess(new Мероприятие
+                                мероприятие.Зал.Изображение = bi;
+
+                                Model.Data.Instance.АктивноеИзображение = мероприятие.Зал.Изображение;
+
+                                onSuccess(new Мероприятие
                                                                                       {
                                                                                           Id = мероприятие.Id,
                                                                                           Дата = мероприятие.Дата,
@@ -420,7 +425,8 @@ namespace Syvador.Silverlight.Core.Services.Ticket
 #pragma warning disable 618
                                                                                           NoBookingFromApp = res.Data.noBookingFromApp
 #pragma warning restore 618
-                                                                                      }));
+                                                                                      });
+                            });
                         }
                         catch (Exception ex)
                         {
@@ -997,7 +1003,7 @@ namespace Syvador.Silverlight.Core.Services.Ticket
         {
             if (serviceCoreClient == null)
             {
-                var binding = new BasicHttpBinding(BasicHttpSecurityMode.None)
+                var binding = new BasicHttpBinding(Config.WebServiceAddress.StartsWith("https:") ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
                               {MaxReceivedMessageSize = 100_000_000};
                 var endpointAddress = new EndpointAddress(Config.WebServiceAddress);
                 serviceCoreClient = new ServiceCoreSoapClient(binding, endpointAddress);
