@@ -89,7 +89,9 @@ public class PaidTicketsTests
         Assert.True(WaitFor(() => Headless.LastNavigated?.ToString().EndsWith($"order-{ticket.Заказ}.pdf") == true));
         var before = System.IO.Directory.GetFiles(Documents, "quaritix Билет *.pdf");
         Screen.Click("Распечатать");
-        Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "ETicketsWindow"));
+        Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "ChildWindow"));
+        Screen.Click("closeButton");
+        Assert.True(WaitFor(() => TopWindow == "ETicketsWindow"));
         System.IO.File.Delete(Assert.Single(System.IO.Directory.GetFiles(Documents, "quaritix Билет *.pdf").Except(before)));
         Screen.Click("Штрих-код ⎘");
         Assert.Equal(ticket.Штрихкод, Clipboard.Text);

@@ -66,7 +66,10 @@ public class UnsoldTicketsTests
         string[] Fetched() => Directory.GetFiles(Documents, "quaritix Билет *.pdf");
         var before = Fetched();
         Screen.Click("Распечатать");
-        Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "UnsoldTicketsWindow"));
+        // No printer program here: the failure to start it is shown, not taken for a print.
+        Assert.True(WaitFor(() => ticket.Распечатан && TopWindow == "ChildWindow" && Shows("Acrobat.exe")));
+        Screen.Click("closeButton");
+        Assert.True(WaitFor(() => TopWindow == "UnsoldTicketsWindow"));
         var pdf = Assert.Single(Fetched().Except(before));
         Assert.StartsWith("%PDF", File.ReadAllText(pdf));
         Screen.Click("Распечатать");
@@ -76,7 +79,9 @@ public class UnsoldTicketsTests
         Assert.Contains("Введите причину повторной печати билета", Headless.Messages);
         Screen.Type("textBoxReprintReason", "замялась бумага");
         Screen.Click("btnReprint");
-        Assert.True(WaitFor(() => ticket.Перепечаток == 1 && TopWindow == "UnsoldTicketsWindow"));
+        Assert.True(WaitFor(() => ticket.Перепечаток == 1 && TopWindow == "ChildWindow"));
+        Screen.Click("closeButton");
+        Assert.True(WaitFor(() => TopWindow == "UnsoldTicketsWindow"));
         Assert.Equal("замялась бумага", ticket.ПричинаПерепечатки);
         Assert.True(WaitFor(() => Fetched().Except(before).Count() == 2));
         foreach (var f in Fetched().Except(before))

@@ -45,10 +45,11 @@ namespace DorraTix.UI
                 using(var client = new HttpClient())
                 {
                     // A failed download gives no bytes: writing the file throws in the try block,
-                    // and the finally below closes the dialog.
+                    // the error is shown, and the finally below closes the dialog.
                     var bytes = await client.GetByteArrayAsync(UriToPrint).ContinueWith(t => t.IsFaulted ? null : t.Result);
                     Dispatcher.CurrentDispatcher.BeginInvoke(() =>
                     {
+                        var printed = false;
                         try
                         {
                             // A new Guid in each name keeps repeated prints from overwriting each
@@ -56,8 +57,8 @@ namespace DorraTix.UI
                             var fileName = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments),
                                 "quaritix Билет " + Guid.NewGuid().ToString() + ".pdf");
                             File.WriteAllBytes(fileName, bytes);
-                            // Marking as printed is requested before printing starts; all four
-                            // callbacks are empty, so its outcome is ignored.
+                            // Marking as printed is requested before printing starts; only its
+                            // failure is shown.
                             if (Data.Instance.Билет != null)
                                 DI.Get<TicketService>().ПометитьРаспечатанным(
                                     Data.Instance.Ключ,
@@ -65,9 +66,7 @@ namespace DorraTix.UI
                                     () =>
                                     {
                                     },
-                                    error =>
-                                    {
-                                    },
+                                    DI.Get<IUiMessagesService>().DetailedError,
                                     () =>
                                     {
                                     },
@@ -100,15 +99,18 @@ namespace DorraTix.UI
                             // Force-ends the print process once the file is deleted or the retries
                             // run out.
                             Process.Start("taskkill.exe", " /f /im Acrobat.exe");
+                            printed = true;
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            DI.Get<IUiMessagesService>().DetailedError(ex);
+                        }
                         finally
                         {
-                            // Reports success even if a step above threw, since the catch discards
-                            // every error.
+                            // Reports success only if every step above ran.
                             Dispatcher.BeginInvoke(() =>
                             {
-                                DialogResult = true;
+                                DialogResult = printed;
                             });
                         }
                     });
