@@ -778,10 +778,11 @@ namespace DorraTix.Controllers
 
         private void InstanceМестаМероприятияИзменены()
         {
+            if (Data.Instance.Мероприятие.Места == null)
+                return;
+
             if (ВСпискеСекцийКороткогоФормата)
                 ЗаполнитьФильтрЦенПоСекциям();
-            else if (Data.Instance.Мероприятие.Места == null)
-                return;
             else
                 ЗаполнитьФильтрЦенПоМестам();
 
